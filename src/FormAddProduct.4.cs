@@ -15,7 +15,7 @@ namespace GASmixingDEVICE
 		/// </summary>
 		private void buttonSave_Click(object sender, EventArgs e)
 		{
-			GASmixingDEVICE.mc.UserAction();
+			mc.UserAction();
 			try
 			{
 				if (radioButton1.Checked) {

@@ -710,6 +710,7 @@ namespace GASmixingDEVICE
             this.Name = "FormAddProduct";
             this.Text = "HandO2 - Add new product";
             this.GotFocus += new System.EventHandler(this.FormAddProduct_GotFocus);
+            this.Activated += new System.EventHandler(this.FormAddProduct_GotFocus);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FormAddProduct_Closing);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormAddProduct_MouseMove);
             this.ResumeLayout(false);

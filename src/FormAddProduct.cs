@@ -16,68 +16,6 @@ namespace GASmixingDEVICE
         int KapsuleHorizontalno = 0;
         int KapsuleVertikalno = 0;
 
-        #region Designer constructed
-		private System.Windows.Forms.Label labelLine5;
-		private System.Windows.Forms.Label labelLine4;
-		private System.Windows.Forms.TextBox textBoxKrit2;
-		private System.Windows.Forms.TextBox textBoxKrit1;
-		private System.Windows.Forms.Label labelKrit2;
-		private System.Windows.Forms.Label labelKrit1;
-		private System.Windows.Forms.TextBox textBoxNaziv;
-		private System.Windows.Forms.Label labelLine3;
-		private System.Windows.Forms.Label labelLine2;
-		private System.Windows.Forms.Label labelNaziv;
-		private System.Windows.Forms.Label labelSifra;
-		private System.Windows.Forms.TextBox textBoxSifra;
-		private System.Windows.Forms.Label labelLine1;
-		private System.Windows.Forms.Label labelStatus;
-		private System.Windows.Forms.Label label9;
-		private System.Windows.Forms.Label label1;
-		private System.Windows.Forms.Label label2;
-		private System.Windows.Forms.Button buttonSave;
-		private System.Windows.Forms.Button button1;
-		private System.Windows.Forms.Label label3;
-		private System.Windows.Forms.PictureBox pictureBoxPrint;
-        private TextBox textBoxVertikalno;
-        private TextBox textBoxHorizontalno;
-        private Label label4;
-        private Label label5;
-        private Label label6;
-        private PictureBox pictureBox2;
-        private PictureBox pictureBox3;
-        private RadioButton radioButton1;
-        private RadioButton radioButton2;
-        private Label label7;
-        private Label labelKrit4;
-        private Label labelKrit3;
-        private TextBox textBoxKritVialAir2;
-        private TextBox textBoxKritVialAir1;
-        private CheckBox checkBox1;
-        private CheckBox checkBox2;
-        private CheckBox checkBox3;
-        private CheckBox checkBox4;
-        private CheckBox checkBox5;
-        private CheckBox checkBox6;
-        private TextBox textBoxKritVialSub1;
-        private TextBox textBoxKritVialSub2;
-        private Label labelAir;
-        private Label labelSub;
-        private RadioButton radioButton3;
-        private Label labelSalinity;
-        private TextBox textBoxSalinity;
-        private Label labelSalinity2;
-        private CheckBox checkBoxON;
-        private CheckBox checkBoxOFF;
-        private Label labelCriterias;
-        private PictureBox pictureBox4;
-        private PictureBox pictureBoxBatery4;
-        private PictureBox pictureBoxBatery3;
-        private PictureBox pictureBoxBatery2;
-        private PictureBox pictureBoxBatery1;
-        private PictureBox pictureBoxCharging;
-        private RadioButton radioButton4;
-        private System.ComponentModel.IContainer components = null;
-        #endregion
 
         #region Constructor
         public FormAddProduct( MotherClass mcTemp )

@@ -777,6 +777,7 @@ namespace GASmixingDEVICE
             this.Name = "FormBasic";
             this.Text = "HandO2 - Measurement menu";
             this.GotFocus += new System.EventHandler(this.FormBasic_GotFocus);
+            this.Activated += new System.EventHandler(this.FormBasic_GotFocus);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FormBasic_Closing);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormBasic_MouseMove);
             this.ResumeLayout(false);

@@ -1875,6 +1875,7 @@ namespace GASmixingDEVICE
             this.Name = "FormBlistO2";
             this.Text = "HandO2 - Blister analyzes";
             this.GotFocus += new System.EventHandler(this.FormBlistO2_GotFocus);
+            this.Activated += new System.EventHandler(this.FormBlistO2_GotFocus);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FormBlistO2_Closing);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormBlistO2_MouseMove);
             this.ResumeLayout(false);

@@ -226,6 +226,7 @@ namespace GASmixingDEVICE
             this.Name = "FormBlockedUsers";
             this.Text = "Blocked users";
             this.GotFocus += new System.EventHandler(this.FormBlockedUsers_GotFocus);
+            this.Activated += new System.EventHandler(this.FormBlockedUsers_GotFocus);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FormBlockedUsers_Closing);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormBlockedUsers_MouseMove);
             this.ResumeLayout(false);

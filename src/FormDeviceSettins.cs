@@ -432,6 +432,7 @@ namespace GASmixingDEVICE
             this.Name = "FormDeviceSettins";
             this.Text = "HandO2 - Device settings";
             this.GotFocus += new System.EventHandler(this.FormDeviceSettins_GotFocus);
+            this.Activated += new System.EventHandler(this.FormDeviceSettins_GotFocus);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FormDeviceSettings_Closing);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormDeviceSettins_MouseMove);
             this.ResumeLayout(false);

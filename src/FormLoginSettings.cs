@@ -751,6 +751,7 @@ namespace GASmixingDEVICE
             this.Name = "FormLoginSettings";
             this.Text = "FormLoginSettings";
             this.GotFocus += new System.EventHandler(this.FormLoginSettings_GotFocus);
+            this.Activated += new System.EventHandler(this.FormLoginSettings_GotFocus);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FormLoginSettings_Closing);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormLoginSettings_MouseMove);
             this.ResumeLayout(false);

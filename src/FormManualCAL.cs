@@ -527,6 +527,7 @@ namespace GASmixingDEVICE
             this.Name = "FormManualCAL";
             this.Text = "HandO2  - Manual calibration";
             this.GotFocus += new System.EventHandler(this.FormManualCAL_GotFocus);
+            this.Activated += new System.EventHandler(this.FormManualCAL_GotFocus);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FormManualCAL_Closing);
             this.ResumeLayout(false);
 

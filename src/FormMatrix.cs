@@ -666,6 +666,7 @@ namespace GASmixingDEVICE
             this.Name = "FormMatrix";
             this.Text = "FormMatrix";
             this.GotFocus += new EventHandler(this.FormMatrix_GotFocus);
+            this.Activated += new EventHandler(this.FormMatrix_GotFocus);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FormMatrix_Closing);
             this.MouseMove += new MouseEventHandler(this.FormMatrix_MouseMove);
             this.ResumeLayout(false);

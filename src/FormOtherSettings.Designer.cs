@@ -387,6 +387,7 @@ namespace GASmixingDEVICE
             this.Name = "FormOtherSettings";
             this.Text = "HandO2 - Other Settings";
             this.GotFocus += new System.EventHandler(this.FormOtherSettings_GotFocus);
+            this.Activated += new System.EventHandler(this.FormOtherSettings_GotFocus);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FormOtherSettings_Closing);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormOtherSettings_MouseMove);
             this.ResumeLayout(false);

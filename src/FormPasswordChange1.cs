@@ -878,6 +878,7 @@ namespace GASmixingDEVICE
             this.Name = "FormPasswordChange1";
             this.Text = "HandO2 - Change password";
             this.GotFocus += new System.EventHandler(this.FormPasswordChange_GotFocus);
+            this.Activated += new System.EventHandler(this.FormPasswordChange_GotFocus);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FormPasswordChange_Closing);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormPasswordChange1_MouseMove);
             this.ResumeLayout(false);

@@ -625,6 +625,7 @@ namespace GASmixingDEVICE
             this.Name = "FormRemoteControl";
             this.Text = "HandO2 - User management";
             this.GotFocus += new System.EventHandler(this.FormRemoteControl_GotFocus);
+            this.Activated += new System.EventHandler(this.FormRemoteControl_GotFocus);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FormDeviceSettings_Closing);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormRemoteControl_MouseMove);
             this.ResumeLayout(false);

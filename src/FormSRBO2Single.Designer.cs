@@ -285,6 +285,7 @@ namespace GASmixingDEVICE
             this.Name = "FormSRBO2Single";
             this.Text = "FormSRBO2Single";
             this.GotFocus += new System.EventHandler(this.FormSRBO2Single_GotFocus);
+            this.Activated += new System.EventHandler(this.FormSRBO2Single_GotFocus);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FormSRBO2Single_Closing);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormSRBO2Single_MouseMove);
             this.ResumeLayout(false);

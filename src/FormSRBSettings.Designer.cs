@@ -708,6 +708,7 @@ namespace GASmixingDEVICE {
             this.Name = "FormSRBSettings";
             this.Text = "FormSRBSettings";
             this.GotFocus += new System.EventHandler(this.FormSRBSettings_GotFocus);
+            this.Activated += new System.EventHandler(this.FormSRBSettings_GotFocus);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FormSRBSettings_Closing);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormSRBSettings_MouseMove);
             this.ResumeLayout(false);

@@ -539,6 +539,7 @@ namespace GASmixingDEVICE
             this.Name = "FormSimpleO2";
             this.Text = "HandO2 - Simple O2 trace";
             this.GotFocus += new System.EventHandler(this.FormSimpleO2_GotFocus);
+            this.Activated += new System.EventHandler(this.FormSimpleO2_GotFocus);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FormSimpleO2_Closing);
             this.ResumeLayout(false);
 

@@ -546,6 +546,7 @@ namespace GASmixingDEVICE
             this.Name = "FormSingleCartridge";
             this.Text = "HandO2 - Single Cartridge";
             this.GotFocus += new System.EventHandler(this.FormSingleCartridge_GotFocus);
+            this.Activated += new System.EventHandler(this.FormSingleCartridge_GotFocus);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FormSingleCartridge_Closing);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormSingleCartridge_MouseMove);
             this.ResumeLayout(false);

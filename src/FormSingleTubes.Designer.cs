@@ -464,6 +464,7 @@ namespace GASmixingDEVICE
             this.Name = "FormSingleTubes";
             this.Text = "HandO2 - Single Tubes";
             this.GotFocus += new System.EventHandler(this.FormSingleTubes_GotFocus);
+            this.Activated += new System.EventHandler(this.FormSingleTubes_GotFocus);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FormSingleTubes_Closing);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormSingleTubes_MouseMove);
             this.ResumeLayout(false);

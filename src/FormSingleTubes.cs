@@ -690,7 +690,7 @@ namespace GASmixingDEVICE
                         // gets the English report.
                         if (mc.Language == "SLO")
                         {
-                            Thread tsave = new Thread(SaveToFile);
+                            Thread tsave = new Thread(SaveToFileANG);
                             tsave.IsBackground = true;
                             tsave.Start();
                         }

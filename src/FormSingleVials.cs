@@ -2615,6 +2615,7 @@ namespace GASmixingDEVICE
             this.Name = "FormSingleVials";
             this.Text = "HandO2 - Single Vials";
             this.GotFocus += new System.EventHandler(this.FormSingleVials_GotFocus);
+            this.Activated += new System.EventHandler(this.FormSingleVials_GotFocus);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FormSingleVials_Closing);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormSingleVials_MouseMove);
             this.ResumeLayout(false);

@@ -305,6 +305,7 @@ namespace GASmixingDEVICE
             this.Name = "FormTemperatureOffset";
             this.Text = "HandO2 - Temperature calibration";
             this.GotFocus += new System.EventHandler(this.FormTemperatureOffset_GotFocus);
+            this.Activated += new System.EventHandler(this.FormTemperatureOffset_GotFocus);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.TemperatureOffset_Closing);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormTemperatureOffset_MouseMove);
             this.ResumeLayout(false);

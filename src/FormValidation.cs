@@ -1323,6 +1323,7 @@ namespace GASmixingDEVICE
             this.MinimizeBox = false;
             this.Name = "FormValidation";
             this.GotFocus += new System.EventHandler(this.FormValidation_GotFocus);
+            this.Activated += new System.EventHandler(this.FormValidation_GotFocus);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FormValidation_Closing);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormValidation_MouseMove);
             this.ResumeLayout(false);

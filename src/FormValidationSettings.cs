@@ -1887,6 +1887,7 @@ namespace GASmixingDEVICE
             this.Name = "FormValidationSettings";
             this.Text = "FormValidationSettings";
             this.GotFocus += new System.EventHandler(this.FormValidationSettings_GotFocus);
+            this.Activated += new System.EventHandler(this.FormValidationSettings_GotFocus);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.FormValidationSettings_Closing);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.FormValidationSettings_MouseMove);
             this.ResumeLayout(false);

@@ -5,7 +5,6 @@ using System.IO.Ports;
 using System.Linq;
 using System.Windows.Forms;
 using GASmixingDEVICE;
-using Messages = GASmixingDEVICE.Properties.Resources;
 using GASmixingDEVICE.PDF;
 
 
@@ -19,13 +18,11 @@ namespace GASmixingDEVICE
         public FormManualCAL f3 = null;
         public FormDeviceSettins f5 = null;
         public FormRemoteControl f6 = null;
-        public FormDeviceInfo f7 = null;
-        public FormGeneralInfo f8 = null;
         public FormBlistO2 f10 = null;
         public FormPrint f11 = null;
         public mainscren mScreen = null;
         public FormLogIn login = null;
-        public FormPasswordChange FormPasswordChange = null;
+        public FormPasswordChange1 FormPasswordChange = null;
         public FormPasswordChange1 FormPasswordChange1 = null;
         public FormAddProduct FormAdd = null;
         public FormBlockedUsers FromBlock = null;

@@ -322,6 +322,7 @@ namespace GASmixingDEVICE
             this.Name = "SRB_O2";
             this.Text = "HandO2 - SRB O2 Measurements";
             this.GotFocus += new System.EventHandler(this.SRB_O2_GotFocus);
+            this.Activated += new System.EventHandler(this.SRB_O2_GotFocus);
             this.Closing += new System.ComponentModel.CancelEventHandler(this.SRB_O2_Closing);
             this.ResumeLayout(false);
         }

@@ -6,7 +6,6 @@ using System.Globalization;
 using System.Resources;
 using GASmixingDEVICE.Resources;
 using System.Collections;
-using GASmixingDEVICE.Data;
 using GASmixingDEVICE.Classes;
 
 

@@ -67,7 +67,7 @@ namespace GASmixingDEVICE.PDF
                     header.AddCell(logoCell);
                 }
 
-                iTextSharp.text.Image imgCyterix = iTextSharp.text.Image.GetInstance(Images.ECHO, System.Drawing.Imaging.ImageFormat.Png);
+                iTextSharp.text.Image imgCyterix = iTextSharp.text.Image.GetInstance((byte[])new System.Drawing.ImageConverter().ConvertTo(Images.ECHO, typeof(byte[])));
                 imgCyterix.ScaleAbsolute(120, 50);
                 logoCell = new PdfPCell(imgCyterix);
                 logoCell.HorizontalAlignment = PdfPCell.ALIGN_RIGHT;

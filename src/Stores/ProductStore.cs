@@ -1,8 +1,5 @@
 using System.Windows.Forms;
 using GASmixingDEVICE.Classes;
-using GASmixingDEVICE.DataSets;
-using GASmixingDEVICE.Data;
-using GASmixingDEVICE.EditForms;
 
 namespace GASmixingDEVICE.Stores
 {

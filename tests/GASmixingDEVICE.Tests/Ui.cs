@@ -1,0 +1,160 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using GASmixingDEVICE.Classes;
+
+namespace GASmixingDEVICE.Tests
+{
+    /// <summary>
+    /// Drives the program's own forms as a user would: starts the program's state on fresh seed
+    /// data, clicks controls, and answers the modal dialogs (message boxes, keypads) from a queue
+    /// while they are open.
+    /// </summary>
+    public static class Ui
+    {
+        /// <summary>Texts of the message boxes shown, in order.</summary>
+        public static readonly List<string> Messages = new List<string>();
+        /// <summary>Answers for the next dialogs: a DialogResult for a message box, a string typed
+        /// on a keypad. A message box with no answer queued gets OK (Yes where OK is missing).</summary>
+        public static readonly Queue<object> Answers = new Queue<object>();
+        static System.Windows.Forms.Timer timer;
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        public const string AutoRun = "\\Flash Disk\\AutoRun\\";
+
+        /// <summary>
+        /// Lays out the device's folders with the seed data that ships with the program and builds
+        /// its state as Main does.
+        /// </summary>
+        public static MotherClass Start()
+        {
+            Messages.Clear();
+            Answers.Clear();
+            foreach (string dir in new[] { "\\Flash Disk", "\\Storage Card", "\\Hard Disk" })
+                if (Directory.Exists(dir))
+                    foreach (string sub in Directory.GetFileSystemEntries(dir))
+                    {
+                        if (Directory.Exists(sub)) Directory.Delete(sub, true); else File.Delete(sub);
+                    }
+            Directory.CreateDirectory(AutoRun);
+            Directory.CreateDirectory("\\Storage Card\\ECHO\\BlistO2data\\Txt");
+            Directory.CreateDirectory("\\Storage Card\\ECHO\\CalibrationReports");
+            Directory.CreateDirectory("\\Hard Disk");
+            foreach (string f in Directory.GetFiles(Path.Combine(Environment.GetEnvironmentVariable("SOURCE_ROOT"), "src", "AutoRun")))
+                File.Copy(f, AutoRun + Path.GetFileName(f));
+            foreach (Form open in new List<Form>(OpenForms()))
+                open.Dispose();
+            if (timer == null)
+            {
+                timer = new System.Windows.Forms.Timer();
+                timer.Interval = 50;
+                timer.Tick += AnswerDialogs;
+                timer.Start();
+            }
+            gui.ChangeLanguage(LANGUAGE.ANG);
+            return new MotherClass();
+        }
+
+        static IEnumerable<Form> OpenForms()
+        {
+            var list = new List<Form>();
+            foreach (Form f in Application.OpenForms)
+                list.Add(f);
+            return list;
+        }
+
+        static void AnswerDialogs(object sender, EventArgs e)
+        {
+            foreach (Form f in OpenForms())
+            {
+                if (!f.Visible || !f.Modal || f.DialogResult != DialogResult.None)
+                    continue;
+                if (f.GetType().Name == "MessageBoxForm")
+                {
+                    Messages.Add((string)Get<object>(f, "msgbox_text"));
+                    var buttons = (MessageBoxButtons)Get<object>(f, "msgbox_buttons");
+                    if (Answers.Count > 0 && Answers.Peek() is DialogResult)
+                        f.DialogResult = (DialogResult)Answers.Dequeue();
+                    else
+                        f.DialogResult = buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
+                }
+                else if (f is KeyPad && Answers.Count > 0 && Answers.Peek() is string)
+                {
+                    Get<TextBox>(f, "textBoxEntry").Text = (string)Answers.Dequeue();
+                    f.DialogResult = DialogResult.OK;
+                }
+            }
+        }
+
+        /// <summary>Lets the message loop run for a while.</summary>
+        public static void Pump(int ms = 300)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end)
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>Pumps until the condition holds, at most the given time.</summary>
+        public static bool Until(Func<bool> condition, int ms = 10000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!condition())
+            {
+                if (DateTime.Now > end)
+                    return false;
+                Pump(20);
+            }
+            return true;
+        }
+
+        public static T Get<T>(object owner, string name)
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo field = t.GetField(name, Any);
+                if (field != null)
+                    return (T)field.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        /// <summary>Clicks a control of the form by its field name.</summary>
+        public static void Click(object form, string control)
+        {
+            Control c = Get<Control>(form, control);
+            if (c is Button)
+                ((Button)c).PerformClick();
+            else
+                typeof(Control).GetMethod("OnClick", Any).Invoke(c, new object[] { EventArgs.Empty });
+            Pump(50);
+        }
+
+        /// <summary>Gives a control the focus, as a tap on it does (text boxes open their keypad).</summary>
+        public static void Focus(object form, string control)
+        {
+            Control c = Get<Control>(form, control);
+            typeof(Control).GetMethod("OnGotFocus", Any).Invoke(c, new object[] { EventArgs.Empty });
+            Pump(50);
+        }
+
+        /// <summary>Shows a form and lets its activation run.</summary>
+        public static T Show<T>(T form) where T : Form
+        {
+            form.Show();
+            form.Activate();
+            Pump();
+            return form;
+        }
+
+        public static string Read(string path)
+        {
+            return File.ReadAllText(path);
+        }
+    }
+}
