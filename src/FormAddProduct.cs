@@ -25,7 +25,7 @@ namespace GASmixingDEVICE
             mc = mcTemp;
 
             // This keeps initial focus off the text boxes, whose GotFocus handlers open a keypad.
-            buttonSave.Focus();
+            ActiveControl = buttonSave;
 
         }
         #endregion

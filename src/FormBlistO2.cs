@@ -127,7 +127,7 @@ namespace GASmixingDEVICE
             InitializeComponent();
             mc = mcTemp;
 
-            buttonStart.Focus();
+            ActiveControl = buttonStart;
         }
 
         private void FormBlistO2_GotFocus(object sender, EventArgs e)

@@ -49,7 +49,7 @@ namespace GASmixingDEVICE
 		{
 			InitializeComponent();
 			mc = mcTemp;
-			buttonUnblock.Focus();
+			ActiveControl = buttonUnblock;
 		}
 
         /// <summary>

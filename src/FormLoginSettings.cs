@@ -21,7 +21,7 @@ namespace GASmixingDEVICE
         {
             mc = mctemp;
             InitializeComponent();
-            pictureBoxSave.Focus();
+            ActiveControl = pictureBoxSave;
         }
 
 

@@ -70,7 +70,7 @@ namespace GASmixingDEVICE
         {
             InitializeComponent();
             mc = mcTemp;
-            this.buttonCalibrate.Focus();
+            ActiveControl = this.buttonCalibrate;
 
         }
 

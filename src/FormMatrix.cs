@@ -16,7 +16,7 @@ namespace GASmixingDEVICE
         {
             InitializeComponent();
             mc = mcTemp;
-            pictureBoxSave.Focus();
+            ActiveControl = pictureBoxSave;
         }
 
         #region Variables

@@ -21,7 +21,7 @@ namespace GASmixingDEVICE
             this.mc = mcTemp;
 
             //Focus
-            pictureBoxSave.Focus();
+            ActiveControl = pictureBoxSave;
         }
 
         private void FormOtherSettings_MouseMove(object sender, MouseEventArgs e)

@@ -19,7 +19,7 @@ namespace GASmixingDEVICE
         {
             InitializeComponent();
             this.mc = mcTemp;
-            buttonGeslo.Focus();
+            ActiveControl = buttonGeslo;
         }
 
         private void FormPasswordChange_Closing(object sender, System.ComponentModel.CancelEventArgs e)

@@ -21,7 +21,7 @@ namespace GASmixingDEVICE
         {
             InitializeComponent();
 
-            mc = mcTemp; this.pictureBoxSave.Focus();   
+            mc = mcTemp; ActiveControl = this.pictureBoxSave;   
         }
         #region GUI
         private void FormPressureOffset_Closing(object sender, System.ComponentModel.CancelEventArgs e)
@@ -42,7 +42,7 @@ namespace GASmixingDEVICE
 
         private void FormPressureOffset_Load(object sender, EventArgs e)
         {
-            this.pictureBoxSave.Focus();
+            ActiveControl = this.pictureBoxSave;
             // All battery icons stay hidden until the first frame sets one.
             this.pictureBoxCharging.Visible = false;
             this.pictureBoxBatery1.Visible = false;

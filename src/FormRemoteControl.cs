@@ -637,7 +637,7 @@ namespace GASmixingDEVICE
         {
             InitializeComponent();
             mc = mcTemp;
-            buttonSave.Focus();
+            ActiveControl = buttonSave;
         }
 
         private void FormDeviceSettings_Closing(object sender, System.ComponentModel.CancelEventArgs e)

@@ -34,7 +34,7 @@ namespace GASmixingDEVICE
         {
             InitializeComponent();
             mc = mcTemp;
-            buttonInvisible.Focus();
+            ActiveControl = buttonInvisible;
         }
 
         private void FormSRBO2Single_GotFocus(object sender, EventArgs e)

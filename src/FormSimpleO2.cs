@@ -50,7 +50,7 @@ namespace GASmixingDEVICE
                 InitializeComponent();
                 mc = mcTemp;
                 // Removes the highlight from the text boxes
-                radioButton2.Focus();
+                ActiveControl = radioButton2;
             }
             catch (Exception) { }
         }

@@ -65,7 +65,7 @@ namespace GASmixingDEVICE
         {
             InitializeComponent();
             this.mc = mcTemp;
-            this.buttonStart.Focus();
+            ActiveControl = this.buttonStart;
         }
 
 

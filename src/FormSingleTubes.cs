@@ -70,7 +70,7 @@ namespace GASmixingDEVICE
 
             this.mc = mcTemp;
 
-            buttonStart.Focus();
+            ActiveControl = buttonStart;
         }
 
         /// <summary>

@@ -146,7 +146,7 @@ namespace GASmixingDEVICE
         {
             InitializeComponent();
             mc = mcTemp;
-            buttonStart.Focus();
+            ActiveControl = buttonStart;
 
         }
 

@@ -337,7 +337,7 @@ namespace GASmixingDEVICE
             InitializeComponent();
 
             this.mc = mcTemp;
-            this.pictureBoxSave.Focus();                        //Ker je prej bil fokus na edit boxu se je knjavtura takoj pojavila
+            ActiveControl = this.pictureBoxSave;                        //Ker je prej bil fokus na edit boxu se je knjavtura takoj pojavila
         }
 
         private void TemperatureOffset_Closing(object sender, System.ComponentModel.CancelEventArgs e)

@@ -89,7 +89,7 @@ namespace GASmixingDEVICE
 
             mc = mcTemp;
             // Focus goes to the zero-size button, so no visible control starts focused.
-            buttonInvisible.Focus();
+            ActiveControl = buttonInvisible;
 
         }
 

@@ -104,7 +104,7 @@ namespace GASmixingDEVICE
             mc = mcTemp;
             // Moving focus to the save picture keeps any text box from receiving focus when the
             // form first shows. A focused box would open its keypad at once.
-            this.pictureBoxSave.Focus();//stelith ogledala
+            ActiveControl = this.pictureBoxSave;//stelith ogledala
         }
         private void FormValidationSettings_GotFocus(object sender, EventArgs e)
         {

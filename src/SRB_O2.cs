@@ -58,7 +58,7 @@ namespace GASmixingDEVICE
             {
                 InitializeComponent();
                 mc = mcTemp;
-                buttonInvisible.Focus();
+                ActiveControl = buttonInvisible;
             }
             catch (Exception) { }
         }

@@ -31,6 +31,10 @@ namespace GASmixingDEVICE
 
         protected abstract void Received(string data);
 
+        /// <summary>
+        /// Waits for data in managed code: a thread blocked in a native read keeps Mono from
+        /// exiting.
+        /// </summary>
         private void Read()
         {
             byte[] buffer = new byte[4096];
@@ -38,11 +42,12 @@ namespace GASmixingDEVICE
             {
                 try
                 {
-                    int count = port.BaseStream.Read(buffer, 0, buffer.Length);
+                    int count = port.BytesToRead > 0 ? port.Read(buffer, 0, buffer.Length) : 0;
                     if (count > 0)
                         Received(System.Text.Encoding.ASCII.GetString(buffer, 0, count));
+                    else
+                        Thread.Sleep(20);
                 }
-                catch (TimeoutException) { }
                 catch (Exception)
                 {
                     Thread.Sleep(100);

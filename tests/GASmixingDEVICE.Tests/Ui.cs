@@ -81,10 +81,13 @@ namespace GASmixingDEVICE.Tests
                     else
                         f.DialogResult = buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
                 }
-                else if (f is KeyPad && Answers.Count > 0 && Answers.Peek() is string)
+                else if (f is KeyPad)
                 {
-                    Get<TextBox>(f, "textBoxEntry").Text = (string)Answers.Dequeue();
-                    f.DialogResult = DialogResult.OK;
+                    // A keypad with no text queued is cancelled, as a user would.
+                    bool typed = Answers.Count > 0 && Answers.Peek() is string;
+                    if (typed)
+                        Get<TextBox>(f, "textBoxEntry").Text = (string)Answers.Dequeue();
+                    f.DialogResult = typed ? DialogResult.OK : DialogResult.Cancel;
                 }
             }
         }
