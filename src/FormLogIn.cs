@@ -73,7 +73,16 @@ namespace GASmixingDEVICE
             mc.UserMouseMoveExtension(e.X, e.Y);
         }
 
+        /// <summary>
+        /// The keypad opens once the tap's focus change has finished: opened inside it, the box
+        /// gets the focus back when the keypad closes, and the keypad opens again.
+        /// </summary>
         private void textBoxUser_GotFocus(object sender, EventArgs e)
+        {
+            this.BeginInvoke(new EventHandler(OpenCharsKB));
+        }
+
+        private void OpenCharsKB(object sender, EventArgs e)
         {
             mc.UserAction();
             CharsKB kb = new CharsKB();
@@ -88,7 +97,16 @@ namespace GASmixingDEVICE
                 kb.Close();
         }
 
+        /// <summary>
+        /// The keypad opens once the tap's focus change has finished: opened inside it, the box
+        /// gets the focus back when the keypad closes, and the keypad opens again.
+        /// </summary>
         private void textBoxPassword_GotFocus(object sender, EventArgs e)
+        {
+            this.BeginInvoke(new EventHandler(OpenPasswordKB));
+        }
+
+        private void OpenPasswordKB(object sender, EventArgs e)
         {
             mc.UserAction();
             PasswordKB kb = new PasswordKB();
@@ -240,7 +258,6 @@ namespace GASmixingDEVICE
             // label1
             // 
             this.label1.Font = new System.Drawing.Font("Tahoma", 26F, System.Drawing.FontStyle.Bold);
-            this.label1.ForeColor = System.Drawing.Color.White;
             this.label1.Location = new System.Drawing.Point(0, 10);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(798, 50);
@@ -250,7 +267,6 @@ namespace GASmixingDEVICE
             // label2
             // 
             this.label2.Font = new System.Drawing.Font("Tahoma", 24F, System.Drawing.FontStyle.Regular);
-            this.label2.ForeColor = System.Drawing.Color.White;
             this.label2.Location = new System.Drawing.Point(3, 100);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(330, 42);
@@ -260,7 +276,6 @@ namespace GASmixingDEVICE
             // label3
             // 
             this.label3.Font = new System.Drawing.Font("Tahoma", 24F, System.Drawing.FontStyle.Regular);
-            this.label3.ForeColor = System.Drawing.Color.White;
             this.label3.Location = new System.Drawing.Point(3, 170);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(330, 42);

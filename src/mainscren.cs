@@ -147,7 +147,7 @@ namespace GASmixingDEVICE
                 buttonSensorCheck.Text = "Sensor check";
                 buttonLogOut.Text = "Log out";
             }
-            labelUser.Text = mc.Name + " " + mc.Surname + " (" + mc.UserName + ")";
+            labelUser.Text = mc.UserName;
 
             buttonSensorCheck.Enabled = mc.RightsSensorCheck;
             if (mc.Hide_Unavailable_Items)
@@ -273,7 +273,6 @@ namespace GASmixingDEVICE
             // label1
             // 
             this.label1.Font = new System.Drawing.Font("Tahoma", 24F, System.Drawing.FontStyle.Regular);
-            this.label1.ForeColor = System.Drawing.Color.White;
             this.label1.Location = new System.Drawing.Point(0, 0);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(220, 43);
@@ -283,7 +282,6 @@ namespace GASmixingDEVICE
             // labelUser
             // 
             this.labelUser.Font = new System.Drawing.Font("Tahoma", 24F, System.Drawing.FontStyle.Regular);
-            this.labelUser.ForeColor = System.Drawing.Color.White;
             this.labelUser.Location = new System.Drawing.Point(220, 0);
             this.labelUser.Name = "labelUser";
             this.labelUser.Size = new System.Drawing.Size(578, 43);
