@@ -130,6 +130,8 @@ namespace GASmixingDEVICE.Tests
             Assert.True(mc.NavigationFromLOGIN && mc.FormSRBsingle.Visible && !mc.login.Visible);
             mc.FormSRBsingle.Close();
             Assert.True(Ui.Until(() => mc.login.Visible && !mc.NavigationFromLOGIN));
+            Ui.Click(mc.login, "buttonSRB");
+            Assert.True(mc.FormSRBsingle.Visible && !mc.login.Visible);
         }
     }
 }
