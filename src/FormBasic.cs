@@ -367,7 +367,7 @@ namespace GASmixingDEVICE
                 // counters read in GotFocus. For example, a third line of 12 gives a path ending
                 // in Txt\12.txt. A missing third line gives an empty base name, because null
                 // concatenates as empty.
-                mc.Printfilename = "\\Storage Card\\Nordvale\\BlistO2data\\Txt\\" + sr.ReadLine() + ".txt";
+                mc.Printfilename = "\\Storage Card\\ECHO\\BlistO2data\\Txt\\" + sr.ReadLine() + ".txt";
             }
             catch (Exception) { }
             sr.Close();
