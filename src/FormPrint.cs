@@ -74,6 +74,7 @@ namespace GASmixingDEVICE
             {
                 textBox1.Text = "";
             }
+            buttonPrint.Focus();
         }
 
         private void buttonPrint_Click(object sender, EventArgs e)
@@ -169,7 +170,6 @@ namespace GASmixingDEVICE
             // label1
             // 
             this.label1.Font = new System.Drawing.Font("Comic Sans MS", 12F, System.Drawing.FontStyle.Bold);
-            this.label1.ForeColor = System.Drawing.Color.White;
             this.label1.Location = new System.Drawing.Point(10, 5);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(778, 30);
@@ -190,7 +190,6 @@ namespace GASmixingDEVICE
             // 
             this.buttonPrint.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(50)))), ((int)(((byte)(109)))), ((int)(((byte)(3)))));
             this.buttonPrint.Font = new System.Drawing.Font("Comic Sans MS", 16F, System.Drawing.FontStyle.Bold);
-            this.buttonPrint.ForeColor = System.Drawing.Color.White;
             this.buttonPrint.Location = new System.Drawing.Point(10, 398);
             this.buttonPrint.Name = "buttonPrint";
             this.buttonPrint.Size = new System.Drawing.Size(250, 75);
@@ -202,7 +201,6 @@ namespace GASmixingDEVICE
             // 
             this.buttonBack.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(50)))), ((int)(((byte)(109)))), ((int)(((byte)(3)))));
             this.buttonBack.Font = new System.Drawing.Font("Comic Sans MS", 16F, System.Drawing.FontStyle.Bold);
-            this.buttonBack.ForeColor = System.Drawing.Color.White;
             this.buttonBack.Location = new System.Drawing.Point(538, 398);
             this.buttonBack.Name = "buttonBack";
             this.buttonBack.Size = new System.Drawing.Size(250, 75);

@@ -10,7 +10,7 @@ namespace GASmixingDEVICE.Tests
     public class PrintTests
     {
         // cups-pdf (stubs/printer.sh) writes each job of root into ~/PDF.
-        static readonly string PdfDir = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+        static readonly string PdfDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
 
         /// <summary>Clicks Print on the open print form and waits for a new PDF whose text is the
         /// file's text (words compared line by line, blank lines left out); returns its pages.</summary>
