@@ -11,6 +11,7 @@ namespace GASmixingDEVICE.Tests
         {
             MotherClass mc = Ui.Start();
             mc.UserName = "admin";
+            mc.LogInStatus = true;
             mc.UserLevel = 4;
             mc.RightsCaibration = true;
             mc.RightsUserManagment = true;
@@ -65,7 +66,9 @@ namespace GASmixingDEVICE.Tests
             Assert.Equal("Sistemske nastavitve", Ui.Get<Label>(mc.FormSystem, "label1").Text);
             mc.FormSystem.Close();
             mc.f5.Close();
-            mc.f2 = Ui.Show(new FormBasic(mc));
+            Ui.Pump();
+            Ui.Click(mc.mScreen, "buttonMeasurements");
+            Ui.Pump();
             Assert.Equal("Umerjanje O2", Ui.Get<Button>(mc.f2, "button1").Text);
         }
 
