@@ -750,7 +750,7 @@ namespace GASmixingDEVICE
 	                // delete fails partway, the catch runs and the folders are not recreated.
 	                DeleteFileSystemInfo(src);
 	                DeleteFileSystemInfo(src2);
-	                Directory.CreateDirectory(src.ToString());
+	                Directory.CreateDirectory(src + "\\Txt");
 	                Directory.CreateDirectory(src2.ToString());
 					if (mc.Language=="SLO")
 	                	MessageBox.Show("Čiščenje SD kartice končano!", "", MessageBoxButtons.OK,

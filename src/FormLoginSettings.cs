@@ -22,6 +22,7 @@ namespace GASmixingDEVICE
             mc = mctemp;
             InitializeComponent();
             pictureBoxSave.Focus();
+            ActiveControl = pictureBoxSave;
         }
 
 

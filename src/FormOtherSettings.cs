@@ -22,6 +22,7 @@ namespace GASmixingDEVICE
 
             //Focus
             pictureBoxSave.Focus();
+            ActiveControl = pictureBoxSave;
         }
 
         private void FormOtherSettings_MouseMove(object sender, MouseEventArgs e)
