@@ -475,23 +475,24 @@ namespace GASmixingDEVICE
                         t1.IsBackground = true;
                         t1.Start();
                         // Slovenian also writes the English report; only GER has its own layout.
+                        // The report starts once this update has computed the average.
                         if (mc.Language == "SLO")
                         {
                             Thread t2 = new Thread(new ThreadStart(this.SaveToFileANG));
                             t2.IsBackground = true;
-                            t2.Start();
+                            this.BeginInvoke(new ThreadStart(t2.Start));
                         }
                         else if (mc.Language == "GER")
                         {
                             Thread t2 = new Thread(new ThreadStart(this.SaveToFileGER));
                             t2.IsBackground = true;
-                            t2.Start();
+                            this.BeginInvoke(new ThreadStart(t2.Start));
                         }
                         else
                         {
                             Thread t2 = new Thread(new ThreadStart(this.SaveToFileANG));
                             t2.IsBackground = true;
-                            t2.Start();
+                            this.BeginInvoke(new ThreadStart(t2.Start));
                         }
 
                         // Overwrites three of the four ring slots, so at least three new readings
@@ -790,9 +791,9 @@ namespace GASmixingDEVICE
             this.buttonStart.Focus();
             if (KB.ShowDialog() == DialogResult.OK)
             {
-                // Control numbers of 38 characters or more are refused with a message, and the
+                // Empty control numbers or those of 38 characters or more are refused with a message, and the
                 // previous value is kept.
-                if (KB.UserName2.Length < 38 && KB.Text != null)
+                if (KB.UserName2.Length < 38 && KB.UserName2 != "")
                 {
 
                     KontrolnaST = KB.UserName2;
@@ -1139,7 +1140,7 @@ namespace GASmixingDEVICE
         {
             try
             {
-                FileStream file = new FileStream("\\Storage Card\\ECHO\\BlistO2data\\" + filename + ".txt", FileMode.OpenOrCreate);
+                FileStream file = new FileStream("\\Storage Card\\ECHO\\BlistO2data\\Txt\\" + filename + ".txt", FileMode.OpenOrCreate);
                 StreamReader reader = new StreamReader(file);
                 StreamWriter fileActivity = new StreamWriter(file);
 
@@ -1659,7 +1660,7 @@ namespace GASmixingDEVICE
         private void buttonPrint_Click(object sender, EventArgs e)
         {
             mc.UserAction();
-            mc.Printfilename = "\\Storage Card\\ECHO\\BlistO2data\\" + filename + ".txt";
+            mc.Printfilename = "\\Storage Card\\ECHO\\BlistO2data\\Txt\\" + filename + ".txt";
             if (mc.f11 == null)
             {
                 mc.f11 = new FormPrint(mc);

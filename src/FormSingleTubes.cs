@@ -405,9 +405,9 @@ namespace GASmixingDEVICE
 
             if (intKB.ShowDialog() == DialogResult.OK)
             {
-                // Control numbers of 38 or more characters are refused with a retry message, and
+                // Empty control numbers or those of 38 or more characters are refused with a retry message, and
                 // the previous value stays.
-                if (intKB.UserName2.Length < 38 && intKB.Text!=null)
+                if (intKB.UserName2.Length < 38 && intKB.UserName2 != "")
                 {
                     KontrolnaST = intKB.UserName2;
                     textBoxKontrolnaSt.Text = KontrolnaST;
@@ -681,30 +681,30 @@ namespace GASmixingDEVICE
                         CounterSensor++;
                         CounterTotal++;
                         // The counter file and the report are written on background threads, off
-                        // the UI thread that DoUpdate runs on. Both read the form's fields as they
-                        // are at that moment.
+                        // the UI thread that DoUpdate runs on. Each reads the form's fields as they
+                        // are when it starts.
                         Thread tcouner = new Thread(SaveCounter);
                         tcouner.IsBackground = true;
                         tcouner.Start();
                         // The report language follows mc.Language; any value other than SLO or GER
-                        // gets the English report.
+                        // gets the English report. It starts once this update has computed the average.
                         if (mc.Language == "SLO")
                         {
                             Thread tsave = new Thread(SaveToFileANG);
                             tsave.IsBackground = true;
-                            tsave.Start();
+                            this.BeginInvoke(new ThreadStart(tsave.Start));
                         }
                         else if (mc.Language == "GER")
                         {
                             Thread tsave = new Thread(SaveToFileGER);
                             tsave.IsBackground = true;
-                            tsave.Start();
+                            this.BeginInvoke(new ThreadStart(tsave.Start));
                         }
                         else
                         {
                             Thread tsave = new Thread(SaveToFileANG);
                             tsave.IsBackground = true;
-                            tsave.Start();
+                            this.BeginInvoke(new ThreadStart(tsave.Start));
                         }
 
 
@@ -1793,7 +1793,7 @@ namespace GASmixingDEVICE
         private void buttonPrint_Click(object sender, EventArgs e)
         {
             mc.UserAction();
-            mc.Printfilename = @"\Storage Card\ECHO\BlistO2data\" + @filename + @".txt";
+            mc.Printfilename = @"\Storage Card\ECHO\BlistO2data\Txt\" + @filename + @".txt";
             if (mc.f11 != null)
             {
                 mc.f11.Close();

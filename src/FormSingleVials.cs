@@ -602,24 +602,24 @@ namespace GASmixingDEVICE
 
 
                         // Slovenian and English both write the English report; only German has its
-                        // own layout.
+                        // own layout. The report starts once this update has computed the averages.
                         if (mc.Language == "SLO")
                         {
                             Thread Save = new Thread(new ThreadStart(SaveToFileANG));
                             Save.IsBackground = true;
-                            Save.Start();
+                            this.BeginInvoke(new ThreadStart(Save.Start));
                         }
                         else if (mc.Language == "GER")
                         {
                             Thread Save = new Thread(new ThreadStart(SaveToFileGER));
                             Save.IsBackground = true;
-                            Save.Start();
+                            this.BeginInvoke(new ThreadStart(Save.Start));
                         }
                         else
                         {
                             Thread Save = new Thread(new ThreadStart(SaveToFileANG));
                             Save.IsBackground = true;
-                            Save.Start();
+                            this.BeginInvoke(new ThreadStart(Save.Start));
                         }
 
                         // Slots 0 to 2 get three different values, so the next point cannot pass
@@ -1026,9 +1026,9 @@ namespace GASmixingDEVICE
             buttonStart.Focus();
             if (charsKB.ShowDialog() == DialogResult.OK)//pritisnil je OK iz Input keyboard-a
             {
-                // Under 38 characters is accepted; anything else shows the retry message and keeps
+                // 1 to 37 characters are accepted; anything else shows the retry message and keeps
                 // the previous control number.
-                if (charsKB.UserName2.Length < 38 && charsKB.Text!=null)
+                if (charsKB.UserName2.Length < 38 && charsKB.UserName2 != "")
                 {
                     KontrolnaST = charsKB.UserName2;
                     textBoxKontrolnaSt.Text = KontrolnaST;
@@ -1384,9 +1384,7 @@ namespace GASmixingDEVICE
             try
             {
 
-                // The German report goes to the BlistO2data folder itself, while FileExist and the
-                // English report use the Txt subfolder. The print button reads from BlistO2data.
-                FileStream fs2 = new FileStream(@"\Storage Card\ECHO\BlistO2data\" +
+                FileStream fs2 = new FileStream(@"\Storage Card\ECHO\BlistO2data\Txt\" +
                 filename + ".txt", System.IO.FileMode.OpenOrCreate);
                 StreamReader sr = new StreamReader(fs2);
                 StreamWriter sw2 = new StreamWriter(fs2);
@@ -1978,8 +1976,7 @@ namespace GASmixingDEVICE
         private void buttonPrint_Click(object sender, EventArgs e)
         {
             mc.UserAction();
-            // The print file path is in BlistO2data without the Txt subfolder.
-            mc.Printfilename = @"\Storage Card\ECHO\BlistO2data\" + filename + ".txt";
+            mc.Printfilename = @"\Storage Card\ECHO\BlistO2data\Txt\" + filename + ".txt";
             if (mc.f11 != null)
             {
                 mc.f11.Close();
