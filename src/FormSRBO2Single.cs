@@ -491,8 +491,10 @@ namespace GASmixingDEVICE
                 else if (mc.Language == "GER") buttonStart.Text = "Halt";
                 else buttonStart.Text = "Stop";
                 Start_Meas = true;
-                // The average starts empty, so readings from before Start do not count.
+                // The average and the count of stable readings start empty, so readings from
+                // before Start do not count.
                 L_O2.Clear();
+                X1_Count = 0;
             }
             else
             {
