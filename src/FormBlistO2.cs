@@ -923,7 +923,7 @@ namespace GASmixingDEVICE
 
             if (ChsKB.ShowDialog() == DialogResult.OK)
             {
-                if (ChsKB.Text != null && ChsKB.Text != String.Empty)
+                if (ChsKB.UserName2 != null && ChsKB.UserName2 != String.Empty)
                     textBoxKontrolnaSt.Text = ChsKB.UserName2;
                 else
                     MessageBox.Show(gui.GetString("TryAgain"), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);

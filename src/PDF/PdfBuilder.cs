@@ -183,9 +183,9 @@ namespace GASmixingDEVICE.PDF
                 string ProductString = info.ApxBlister1 + ":";
                 // A blister value of "/" leaves its line out of the product heading.
                 if (info.ApxBlister2 != "/")
-                    ProductString += System.Environment.NewLine + info.ApxCartridges2 + ":";
+                    ProductString += System.Environment.NewLine + info.ApxBlister2 + ":";
                 if (info.ApxBlister3 != "/")
-                    ProductString += System.Environment.NewLine + info.ApxCartridges2 + ":";
+                    ProductString += System.Environment.NewLine + info.ApxBlister3 + ":";
 
                 p = new Paragraph(ProductString, H1Font);
                 doc.Add(p);

@@ -1,0 +1,100 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace GASmixingDEVICE.Tests
+{
+    /// <summary>
+    /// Measurement jobs of the measurement menu against the sensor stand-in.
+    /// </summary>
+    public class MeasurementTests
+    {
+        const string Txt = "\\Storage Card\\ECHO\\BlistO2data\\Txt\\";
+
+        static void Gas(string state)
+        {
+            File.WriteAllText(Environment.GetEnvironmentVariable("DEVICE_STATE"), state.Replace(' ', '\n'));
+        }
+
+        static MotherClass Menu()
+        {
+            MotherClass mc = Ui.Start();
+            mc.TemperatureOffset = 0;
+            mc.UserName = "op";
+            mc.RightsBlister = mc.RightsSimpleO2 = mc.RightsAddProduct = mc.RightsPrint = true;
+            mc.f2 = Ui.Show(new FormBasic(mc));
+            return mc;
+        }
+
+        /// <summary>Taps pocket i of the blister drawing and waits until its measurement ends.</summary>
+        static void MeasurePocket(Form blister, int i)
+        {
+            Panel panel = Ui.Get<Panel>(blister, "panel1");
+            Rectangle pocket = Ui.Get<Rectangle[]>(blister, "kapsule")[i];
+            Cursor.Position = panel.PointToScreen(new Point(pocket.X + pocket.Width / 2, pocket.Y + pocket.Height / 2));
+            Ui.Click(blister, "panel1");
+            Assert.False(Ui.Get<Button>(blister, "buttonStart").Enabled);
+            Assert.True(Ui.Until(() => Ui.Get<Button>(blister, "buttonStart").Enabled, 40000));
+        }
+
+        [Fact]
+        public void BlisterAnalysisWritesTxtAndPdfReports()
+        {
+            Gas("o2=2.0 temp=21.5");
+            MotherClass mc = Menu();
+            File.WriteAllText(Ui.AutoRun + "MedicalBase.txt", "B1\nTablet\n5;3\n2;1\nON\n");
+            string[] info = File.ReadAllLines(Ui.AutoRun + "DeviceInfo.txt");
+            info[6] = "Apx2";
+            info[7] = "Apx3";
+            File.WriteAllLines(Ui.AutoRun + "DeviceInfo.txt", info);
+            Ui.Click(mc.f2, "buttonSingle");
+            Form f = mc.f10;
+            Ui.Get<ComboBox>(f, "sifraComboBox").SelectedIndex = 0;
+            Ui.Answers.Enqueue("");
+            Ui.Focus(f, "textBoxKontrolnaSt");
+            Assert.Equal("Try again", Ui.Messages[Ui.Messages.Count - 1]);
+            Ui.Answers.Enqueue("K7");
+            Ui.Focus(f, "textBoxKontrolnaSt");
+            Ui.Click(f, "buttonStart");
+            MeasurePocket(f, 0);
+            Gas("o2=1.5 temp=21.5");
+            MeasurePocket(f, 1);
+            Ui.Click(f, "buttonStart");
+            Gas("o2=4.0 temp=21.5");
+            MeasurePocket(f, 0);
+            Gas("o2=3.0 temp=21.5");
+            MeasurePocket(f, 1);
+            // The PDF's progress bar, seen while the report is written.
+            int bar = 0;
+            var watch = new Timer { Interval = 20 };
+            watch.Tick += (s, e) => { foreach (Form o in Application.OpenForms) if (o is FormProgressReport) bar = Ui.Get<Label>(o, "progressLabel").Width; };
+            watch.Start();
+            Ui.Click(f, "buttonBack");
+            Assert.True(Ui.Until(() => mc.f10 == null && mc.f2.Visible, 30000), string.Join("|", Ui.Messages));
+            watch.Dispose();
+            Assert.Equal(8 * 35, bar);
+            string[] counter = File.ReadAllLines(Ui.AutoRun + "Counter.txt");
+            Assert.Equal(new[] { "4", "4" }, new[] { counter[0], counter[1] });
+            string txt = Ui.Read(Txt + counter[2] + ".txt");
+            Assert.Contains("|   1    | 2.00   ||   1    | 4.00   |", txt);
+            Assert.Contains("|   2    | 1.50   ||   2    | 3.00   |", txt);
+            Assert.Contains("|  AVG   | 1.75   ||  AVG   | 3.50   |", txt);
+            Assert.Contains("Average Value: 2.63%", txt);
+            string pdf = Run("pdftotext", "-layout \"/Storage Card/ECHO/BlistO2data/Pdf/" + counter[2] + ".pdf\" -");
+            Assert.Contains("1.75", pdf);
+            Assert.Contains("Apx2:\nApx3:", pdf);
+            Assert.Contains("Average Value: 2.63 %", pdf);
+        }
+
+        static string Run(string exe, string args)
+        {
+            var p = Process.Start(new ProcessStartInfo(exe, args) { RedirectStandardOutput = true, UseShellExecute = false });
+            string output = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return output;
+        }
+    }
+}
