@@ -24,6 +24,7 @@ namespace GASmixingDEVICE.Tests
             MotherClass mc = Ui.Start();
             mc.TemperatureOffset = 0;
             mc.UserName = "op";
+            mc.LogInStatus = true;
             mc.RightsBlister = mc.RightsSimpleO2 = mc.RightsAddProduct = mc.RightsPrint = true;
             mc.f2 = Ui.Show(new FormBasic(mc));
             return mc;
@@ -87,6 +88,39 @@ namespace GASmixingDEVICE.Tests
             Assert.Contains("1.75", pdf);
             Assert.Contains("Apx2:\nApx3:", pdf);
             Assert.Contains("Average Value: 2.63 %", pdf);
+        }
+
+        [Fact]
+        public void MenuPreviewsAndPrintsTheLastReportAndReturnsToTheMainScreen()
+        {
+            MotherClass mc = Menu();
+            File.WriteAllText(Txt + "K1-B1.txt", "O2 pocket 1: 1.50%\n");
+            File.WriteAllText(Ui.AutoRun + "Counter.txt", "2\n2\nK1-B1\n");
+            string preview = null;
+            var watch = new Timer { Interval = 50 };
+            watch.Tick += (s, e) =>
+            {
+                foreach (Form o in Application.OpenForms)
+                    if (o is ReportViewer && o.Visible)
+                    {
+                        preview = Ui.Get<TextBox>(o, "textBox1").Text;
+                        Ui.Click(o, "pictureBox4");
+                        return;
+                    }
+            };
+            watch.Start();
+            Ui.Click(mc.f2, "pictureBoxPreview");
+            watch.Dispose();
+            Assert.Contains("  O2 pocket 1: 1.50%", preview);
+            Ui.Click(mc.f2, "pictureBoxPrint");
+            Assert.True(mc.f11.Visible);
+            Assert.Equal("O2 pocket 1: 1.50%\n", Ui.Get<TextBox>(mc.f11, "textBox1").Text);
+            Ui.Click(mc.f11, "buttonBack");
+            int closing = 0;
+            mc.f2.Closing += (s, e) => closing++;
+            Ui.Click(mc.f2, "pictureBox4");
+            Assert.True(mc.f2 == null && Ui.Until(() => mc.mScreen.Visible));
+            Assert.Equal(1, closing);
         }
 
         static string Run(string exe, string args)
