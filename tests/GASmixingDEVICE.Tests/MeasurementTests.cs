@@ -123,6 +123,54 @@ namespace GASmixingDEVICE.Tests
             Assert.Equal(1, closing);
         }
 
+        static void Type(Form f, string box, string text)
+        {
+            Ui.Answers.Enqueue(text);
+            Ui.Focus(f, box);
+        }
+
+        [Fact]
+        public void ProductsOfEachKindAreAddedUpdatedPrintedAndDeleted()
+        {
+            MotherClass mc = Menu();
+            Ui.Click(mc.f2, "buttonADD");
+            Form f = mc.FormAdd;
+            // radio button, base file, print file, criteria boxes, the record the form writes
+            var kinds = new[]
+            {
+                new[] { "radioButton1", "MedicalBase", "PrintMedical", "11\nNew\n1.5;2.5\n3;2\nON\n", "textBoxKrit1", "textBoxKrit2" },
+                new[] { "radioButton2", "VialsBase", "PrintVials", "11\nNew\n1.5;2.5\n3.5;4.5\n%;%\n3;2\n5.5\nON\n", "textBoxKritVialAir1", "textBoxKritVialAir2", "textBoxKritVialSub1", "textBoxKritVialSub2", "textBoxSalinity" },
+                new[] { "radioButton3", "TubesBase", "PrintTubes", "11\nNew\n1.5;2.5\n3;2\nON\n", "textBoxKrit1", "textBoxKrit2" },
+                new[] { "radioButton4", "CartridgeBase", "PrintCartridge", "11\nNew\n1.5;2.5\n%\n3;2\n3.5\nON\n", "textBoxKritVialSub1", "textBoxKritVialSub2", "textBoxSalinity" },
+            };
+            foreach (string[] kind in kinds)
+            {
+                string file = Ui.AutoRun + kind[1] + ".txt";
+                Ui.Click(f, kind[0]);
+                Type(f, "textBoxSifra", "11");
+                Type(f, "textBoxNaziv", "Old");
+                for (int i = 4; i < kind.Length; i++)
+                    Type(f, kind[i], (i - 2.5).ToString());
+                Type(f, "textBoxHorizontalno", "3");
+                Type(f, "textBoxVertikalno", "2");
+                Ui.Click(f, "buttonSave");
+                Assert.Equal(kind[3].Replace("New", "Old"), Ui.Read(file));
+                Type(f, "textBoxSifra", "11");
+                Type(f, "textBoxNaziv", "New");
+                Ui.Click(f, "buttonSave");
+                Assert.Equal(kind[3], Ui.Read(file));
+                Ui.Click(f, "pictureBoxPrint");
+                Assert.Equal(Ui.AutoRun + kind[2] + ".txt", mc.Printfilename);
+                Assert.True(mc.f11.Visible);
+                Assert.Contains("11", Ui.Read(mc.Printfilename));
+                Assert.Contains("New", Ui.Get<TextBox>(mc.f11, "textBox1").Text);
+                Type(f, "textBoxSifra", "11");
+                Ui.Click(f, "button1");
+                Assert.Equal("", Ui.Read(file));
+            }
+            Assert.Equal(4, Ui.Messages.FindAll(m => m == "Product deleted").Count);
+        }
+
         static string Run(string exe, string args)
         {
             var p = Process.Start(new ProcessStartInfo(exe, args) { RedirectStandardOutput = true, UseShellExecute = false });
