@@ -157,8 +157,9 @@ namespace GASmixingDEVICE
                 p = 1013;
                 radioButton2.Checked = true;
                 // This overrides the designer default of hPa. The mg/l handler unchecks the other
-                // unit boxes and zeros the averaging buffers.
-                checkBoxUnits4.Checked = true;
+                // unit boxes and zeros the averaging buffers. CheckState is set, because Mono's
+                // Checked setter raises no CheckStateChanged.
+                checkBoxUnits4.CheckState = CheckState.Checked;
 
 
                 // prepare filename
@@ -508,9 +509,6 @@ namespace GASmixingDEVICE
                             // second thread for time data storage
                             Thread t = new Thread(SaveToFile);
                             t.Start();
-                            // Join blocks the UI thread until the file write finishes, so values
-                            // cannot change while a line is being formatted.
-                            t.Join();
                         }
                     }
                 }

@@ -171,6 +171,39 @@ namespace GASmixingDEVICE.Tests
             Assert.Equal(4, Ui.Messages.FindAll(m => m == "Product deleted").Count);
         }
 
+        [Fact]
+        public void SimpleO2ShowsHpaAndTheAverageAndLogsToTheUsbStick()
+        {
+            Gas("o2=21.0 temp=21.5 pressure=1013");
+            MotherClass mc = Menu();
+            Ui.Click(mc.f2, "button2");
+            Form f = mc.f15;
+            Type(f, "textBoxAVG", "2");
+            Label o22 = Ui.Get<Label>(f, "labelO22"), avg = Ui.Get<Label>(f, "labelO2avg");
+            Assert.True(Ui.Until(() => o22.Text == "O2: 8.816 mg/l"), o22.Text);
+            Ui.Click(f, "checkBoxUnits2");
+            Assert.True(Ui.Until(() => o22.Text == "O2: 207.33 hPa"), o22.Text);
+            Assert.True(Ui.Until(() => avg.Text == "O2[avg]: 21.00 %"), avg.Text);
+            Gas("o2=5.0 temp=21.5 pressure=1013");
+            Assert.True(Ui.Until(() => avg.Text == "O2[avg]: 13.00 %"), avg.Text);
+            Assert.True(Ui.Until(() => o22.Text == "O2: 49.37 hPa"), o22.Text);
+            // Log every second to the USB stick.
+            Ui.Click(f, "checkBox4");
+            Ui.Click(f, "radioButton1");
+            string log = "\\Hard Disk\\" + DateTime.Now.ToString("ddMMyyyy") + "Log.txt";
+            Assert.True(Ui.Until(() => File.Exists(log) && Ui.Read(log).Contains(";  5.00;     %;    5.00;     %; 49.37;    hPa;   49.37;    hPa;   21.5;   1013.0;")), log);
+            Assert.Contains("TYPE OF MEASUREMENT: Simple O2 trace", Ui.Read(log));
+            // A log that cannot be written (here a folder that is not on the stick) is reported
+            // and logging stops.
+            Ui.Click(f, "radioButton2");
+            Type(f, "textBoxFilename", "no/log");
+            Ui.Click(f, "radioButton1");
+            Assert.True(Ui.Until(() => Ui.Get<RadioButton>(f, "radioButton2").Checked));
+            Assert.True(Ui.Until(() => Ui.Messages.Contains(" USB key not found!\n Please insert the USB key and\n re-activate data logging!")));
+            f.Close();
+            Assert.True(mc.f15 == null && mc.f2.Visible);
+        }
+
         static string Run(string exe, string args)
         {
             var p = Process.Start(new ProcessStartInfo(exe, args) { RedirectStandardOutput = true, UseShellExecute = false });
