@@ -200,7 +200,8 @@ namespace GASmixingDEVICE.Tests
             Ui.Click(f, "radioButton1");
             Assert.True(Ui.Until(() => Ui.Get<RadioButton>(f, "radioButton2").Checked));
             Assert.True(Ui.Until(() => Ui.Messages.Contains(" USB key not found!\n Please insert the USB key and\n re-activate data logging!")));
-            f.Close();
+            Ui.Pump(1500);
+            Ui.Click(f, "pictureBox4");
             Assert.True(mc.f15 == null && mc.f2.Visible);
         }
 
