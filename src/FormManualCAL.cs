@@ -1262,7 +1262,6 @@ namespace GASmixingDEVICE
                 mc.sp2.SerialCmdSend2("tmpc" + T_Comp);
             }
 
-            ReadConfig();
             WriteConfig();
 
             MessageBox.Show("Temeratue compenstion sucessfuly seted", "", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1);
