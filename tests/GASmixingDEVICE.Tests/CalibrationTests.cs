@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -125,8 +126,8 @@ namespace GASmixingDEVICE.Tests
             Ui.Click(settings, "pictureBoxSave");
             Assert.StartsWith("1\n0\n2\n20.95\n10.00\n", Ui.Read(Ui.AutoRun + "ValidationSettings.txt"));
             Ui.Click(settings, "pictureBox5");
-            Ui.Pump();
-            Assert.Equal("O2:20.95% +/- 0.50% +/- 1.00%", Ui.Get<RadioButton>(mc.FormValidation, "radioButtonPoint1").Text);
+            RadioButton point1 = Ui.Get<RadioButton>(mc.FormValidation, "radioButtonPoint1");
+            Assert.True(Ui.Until(() => point1.Text == "O2:20.95% +/- 0.50% +/- 1.00%"), point1.Text);
             Assert.True(Ui.Get<RadioButton>(mc.FormValidation, "radioButtonPoint2").Visible);
 
             Label o2 = Ui.Get<Label>(mc.FormValidation, "labelCurrentO2");
@@ -138,14 +139,16 @@ namespace GASmixingDEVICE.Tests
             Assert.Equal("19.50% +/--1.45", Ui.Get<Label>(mc.FormValidation, "labelResult1").Text);
             Assert.True(Ui.Get<Label>(mc.FormValidation, "labelDeviation").Visible);
             Ui.Click(mc.FormValidation, "buttonStart");
-            Assert.True(mc.NavigationFromValidation && mc.f4.Visible);
+            Assert.True(mc.NavigationFromValidation && Ui.Until(() => Form.ActiveForm == mc.f4));
 
             // Back from the calibration screen with the sensor adjusted.
             Gas("o2=20.8");
             mc.f4.Close();
-            mc.FormValidation.Show();
-            Ui.Pump();
-            Assert.Equal("2. Check start", start.Text);
+            Ui.Show(mc.FormValidation);
+            // Mono, after some earlier tests, keeps this form marked active under the one on top and
+            // so reports no new activation: raise it as the window manager would.
+            typeof(Form).GetMethod("OnActivated", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(mc.FormValidation, new object[] { EventArgs.Empty });
+            Assert.True(Ui.Until(() => start.Text == "2. Check start"), start.Text);
             Assert.True(Ui.Until(() => o2.Text == "20.80 %"), o2.Text);
             Ui.Click(mc.FormValidation, "buttonStart");
             Label progress = Ui.Get<Label>(mc.FormValidation, "labelProgress");
