@@ -95,7 +95,7 @@ namespace GASmixingDEVICE.Tests
             mc.FormPreassure.Close();
 
             // The next start reads both offsets back and the readings carry them.
-            mc = new MotherClass();
+            mc = Ui.Restart();
             Assert.Equal(1.6, mc.TemperatureOffset, 6);
             Assert.Equal(5, mc.PressureOffset);
             mc.FormValidation = Ui.Show(new FormValidation(mc));

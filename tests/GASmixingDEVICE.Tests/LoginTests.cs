@@ -32,7 +32,7 @@ namespace GASmixingDEVICE.Tests
             File.WriteAllText(Ui.AutoRun + "LoginSettings.txt", "5\n60\nFalse\nTrue\nTrue\n---\n");
             File.WriteAllText(Ui.AutoRun + "TempOffset.txt", (-0.5).ToString() + "\n" + (2.5).ToString() + "\n");
             File.WriteAllText(Ui.AutoRun + "LastAutoCal.txt", "21.0\n14/12/2026 12:00:00\n3\n");
-            MotherClass mc = new MotherClass();
+            MotherClass mc = Ui.Restart();
             Assert.Equal(5, mc.Max_Login_Atempts);
             Assert.Equal(60, mc.Logout_timespan);
             Assert.True(mc.SRB_Measuremetns_NoLoginRequired && mc.Hide_Unavailable_Items);

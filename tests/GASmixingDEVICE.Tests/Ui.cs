@@ -55,8 +55,23 @@ namespace GASmixingDEVICE.Tests
                 timer.Start();
             }
             gui.ChangeLanguage(LANGUAGE.ANG);
-            return new MotherClass();
+            return Restart();
         }
+
+        /// <summary>
+        /// Starts the program again on the data as it is. The program builds one MotherClass, so
+        /// the ports of the last one are closed, or its readers would take their share of each frame.
+        /// </summary>
+        public static MotherClass Restart()
+        {
+            if (program != null)
+                foreach (object serial in new object[] { program.sp, program.sp2, program.sp3 })
+                    Get<System.IO.Ports.SerialPort>(serial, "port").Close();
+            program = new MotherClass();
+            return program;
+        }
+
+        static MotherClass program;
 
         static IEnumerable<Form> OpenForms()
         {
