@@ -12,33 +12,22 @@ namespace GASmixingDEVICE.Tests
     /// </summary>
     public class CalibrationTests
     {
-        static void Gas(string state)
-        {
-            File.WriteAllText(Environment.GetEnvironmentVariable("DEVICE_STATE"), state.Replace(' ', '\n'));
-        }
-
-        static void Type(Form form, string box, string text)
-        {
-            Ui.Answers.Enqueue(text);
-            Ui.Focus(form, box);
-        }
-
         [Fact]
         public void ManualAdjustmentSendsTheValuesAndKeepsTheSensorsReport()
         {
-            Gas("o2=20.95 temp=21.5");
+            Ui.Gas("o2=20.95 temp=21.5");
             MotherClass mc = Ui.Start();
             mc.RightsPrint = true;
             File.WriteAllText(Ui.AutoRun + "DisableMeasurements.txt", "");
             mc.f4 = new FormAutoCAL(mc);
             mc.f3 = Ui.Show(new FormManualCAL(mc));
-            Type(mc.f3, "textBoxPreassure", "980");
-            Type(mc.f3, "textBox0Phase", "59.5");
-            Type(mc.f3, "textBox0Temp", "20");
-            Type(mc.f3, "textBox2Phase", "28.25");
-            Type(mc.f3, "textBox2Temp", "21");
+            Ui.Type(mc.f3, "textBoxPreassure", "980");
+            Ui.Type(mc.f3, "textBox0Phase", "59.5");
+            Ui.Type(mc.f3, "textBox0Temp", "20");
+            Ui.Type(mc.f3, "textBox2Phase", "28.25");
+            Ui.Type(mc.f3, "textBox2Temp", "21");
             Ui.Click(mc.f3, "checkBox2");
-            Type(mc.f3, "textBoxManualT", "21.5");
+            Ui.Type(mc.f3, "textBoxManualT", "21.5");
             Ui.Click(mc.f3, "button1");
             Assert.Equal("Manual\nH\n0980\n59.50\n20.00\n28.25\n21.00\nM\n21.50\n", Ui.Read(Ui.AutoRun + "ManualCal.txt"));
 
@@ -71,14 +60,14 @@ namespace GASmixingDEVICE.Tests
         [Fact]
         public void OffsetsComeFromTheReferenceAndAreLoadedAtStart()
         {
-            Gas("temp=23.4 pressure=1008");
+            Ui.Gas("temp=23.4 pressure=1008");
             MotherClass mc = Ui.Start();
             mc.FormSystem = new FormSystemSettings(mc);
             mc.FormTemperature = Ui.Show(new FormTemperatureOffset(mc));
             Label t = Ui.Get<Label>(mc.FormTemperature, "labelT1");
             Assert.True(Ui.Until(() => t.Text == "23.4 °C"), t.Text);
             Assert.Equal("22.4 °C", Ui.Get<Label>(mc.FormTemperature, "labelT2").Text);
-            Type(mc.FormTemperature, "textBox1", "25");
+            Ui.Type(mc.FormTemperature, "textBox1", "25");
             Ui.Click(mc.FormTemperature, "pictureBoxSave");
             Assert.Equal("1.6\n0\n", Ui.Read(Ui.AutoRun + "TempOffset.txt"));
             Label calculated = Ui.Get<Label>(mc.FormTemperature, "labelT2");
@@ -89,7 +78,7 @@ namespace GASmixingDEVICE.Tests
             mc.FormPreassure = Ui.Show(new FormPressureOffset(mc));
             Label p = Ui.Get<Label>(mc.FormPreassure, "labelT1");
             Assert.True(Ui.Until(() => p.Text == "1008.0 mBar"), p.Text);
-            Type(mc.FormPreassure, "textBox1", "1013");
+            Ui.Type(mc.FormPreassure, "textBox1", "1013");
             Ui.Click(mc.FormPreassure, "pictureBoxSave");
             Assert.Equal("1.6\n5\n", Ui.Read(Ui.AutoRun + "TempOffset.txt"));
             mc.FormPreassure.Close();
@@ -107,7 +96,7 @@ namespace GASmixingDEVICE.Tests
         [Fact]
         public void SensorCheckFailsToTheCalibrationScreenAndPassesAfterIt()
         {
-            Gas("o2=19.5");
+            Ui.Gas("o2=19.5");
             MotherClass mc = Ui.Start();
             mc.UserLevel = 3;
             mc.RightsCaibration = true;
@@ -117,12 +106,12 @@ namespace GASmixingDEVICE.Tests
             Ui.Click(mc.FormValidation, "pictureBoxSettings");
             FormValidationSettings settings = mc.Formvalidationsettings;
             Ui.Get<ComboBox>(settings, "comboBox1").SelectedIndex = 1;
-            Type(settings, "textBoxMinutes", "0");
-            Type(settings, "textBoxSeconds", "2");
-            Type(settings, "textBoxVal1", "20.95");
-            Type(settings, "textBoxAdj1", "0.5");
-            Type(settings, "textBoxTol1", "1");
-            Type(settings, "textBoxVal2", "10");
+            Ui.Type(settings, "textBoxMinutes", "0");
+            Ui.Type(settings, "textBoxSeconds", "2");
+            Ui.Type(settings, "textBoxVal1", "20.95");
+            Ui.Type(settings, "textBoxAdj1", "0.5");
+            Ui.Type(settings, "textBoxTol1", "1");
+            Ui.Type(settings, "textBoxVal2", "10");
             Ui.Click(settings, "pictureBoxSave");
             Assert.StartsWith("1\n0\n2\n20.95\n10.00\n", Ui.Read(Ui.AutoRun + "ValidationSettings.txt"));
             Ui.Click(settings, "pictureBox5");
@@ -142,7 +131,7 @@ namespace GASmixingDEVICE.Tests
             Assert.True(mc.NavigationFromValidation && Ui.Until(() => Form.ActiveForm == mc.f4));
 
             // Back from the calibration screen with the sensor adjusted.
-            Gas("o2=20.8");
+            Ui.Gas("o2=20.8");
             mc.f4.Close();
             Ui.Show(mc.FormValidation);
             // Mono, after some earlier tests, keeps this form marked active under the one on top and

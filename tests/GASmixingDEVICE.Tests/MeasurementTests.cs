@@ -14,11 +14,6 @@ namespace GASmixingDEVICE.Tests
     {
         const string Txt = "\\Storage Card\\ECHO\\BlistO2data\\Txt\\";
 
-        static void Gas(string state)
-        {
-            File.WriteAllText(Environment.GetEnvironmentVariable("DEVICE_STATE"), state.Replace(' ', '\n'));
-        }
-
         static MotherClass Menu()
         {
             MotherClass mc = Ui.Start();
@@ -44,7 +39,7 @@ namespace GASmixingDEVICE.Tests
         [Fact]
         public void BlisterAnalysisWritesTxtAndPdfReports()
         {
-            Gas("o2=2.0 temp=21.5");
+            Ui.Gas("o2=2.0 temp=21.5");
             MotherClass mc = Menu();
             File.WriteAllText(Ui.AutoRun + "MedicalBase.txt", "B1\nTablet\n5;3\n2;1\nON\n");
             string[] info = File.ReadAllLines(Ui.AutoRun + "DeviceInfo.txt");
@@ -61,12 +56,12 @@ namespace GASmixingDEVICE.Tests
             Ui.Focus(f, "textBoxKontrolnaSt");
             Ui.Click(f, "buttonStart");
             MeasurePocket(f, 0);
-            Gas("o2=1.5 temp=21.5");
+            Ui.Gas("o2=1.5 temp=21.5");
             MeasurePocket(f, 1);
             Ui.Click(f, "buttonStart");
-            Gas("o2=4.0 temp=21.5");
+            Ui.Gas("o2=4.0 temp=21.5");
             MeasurePocket(f, 0);
-            Gas("o2=3.0 temp=21.5");
+            Ui.Gas("o2=3.0 temp=21.5");
             MeasurePocket(f, 1);
             // The PDF's progress bar, seen while the report is written.
             int bar = 0;
@@ -123,12 +118,6 @@ namespace GASmixingDEVICE.Tests
             Assert.Equal(1, closing);
         }
 
-        static void Type(Form f, string box, string text)
-        {
-            Ui.Answers.Enqueue(text);
-            Ui.Focus(f, box);
-        }
-
         [Fact]
         public void ProductsOfEachKindAreAddedUpdatedPrintedAndDeleted()
         {
@@ -147,16 +136,16 @@ namespace GASmixingDEVICE.Tests
             {
                 string file = Ui.AutoRun + kind[1] + ".txt";
                 Ui.Click(f, kind[0]);
-                Type(f, "textBoxSifra", "11");
-                Type(f, "textBoxNaziv", "Old");
+                Ui.Type(f, "textBoxSifra", "11");
+                Ui.Type(f, "textBoxNaziv", "Old");
                 for (int i = 4; i < kind.Length; i++)
-                    Type(f, kind[i], (i - 2.5).ToString());
-                Type(f, "textBoxHorizontalno", "3");
-                Type(f, "textBoxVertikalno", "2");
+                    Ui.Type(f, kind[i], (i - 2.5).ToString());
+                Ui.Type(f, "textBoxHorizontalno", "3");
+                Ui.Type(f, "textBoxVertikalno", "2");
                 Ui.Click(f, "buttonSave");
                 Assert.Equal(kind[3].Replace("New", "Old"), Ui.Read(file));
-                Type(f, "textBoxSifra", "11");
-                Type(f, "textBoxNaziv", "New");
+                Ui.Type(f, "textBoxSifra", "11");
+                Ui.Type(f, "textBoxNaziv", "New");
                 Ui.Click(f, "buttonSave");
                 Assert.Equal(kind[3], Ui.Read(file));
                 Ui.Click(f, "pictureBoxPrint");
@@ -164,7 +153,7 @@ namespace GASmixingDEVICE.Tests
                 Assert.True(mc.f11.Visible);
                 Assert.Contains("11", Ui.Read(mc.Printfilename));
                 Assert.Contains("New", Ui.Get<TextBox>(mc.f11, "textBox1").Text);
-                Type(f, "textBoxSifra", "11");
+                Ui.Type(f, "textBoxSifra", "11");
                 Ui.Click(f, "button1");
                 Assert.Equal("", Ui.Read(file));
             }
@@ -174,17 +163,17 @@ namespace GASmixingDEVICE.Tests
         [Fact]
         public void SimpleO2ShowsHpaAndTheAverageAndLogsToTheUsbStick()
         {
-            Gas("o2=21.0 temp=21.5 pressure=1013");
+            Ui.Gas("o2=21.0 temp=21.5 pressure=1013");
             MotherClass mc = Menu();
             Ui.Click(mc.f2, "button2");
             Form f = mc.f15;
-            Type(f, "textBoxAVG", "2");
+            Ui.Type(f, "textBoxAVG", "2");
             Label o22 = Ui.Get<Label>(f, "labelO22"), avg = Ui.Get<Label>(f, "labelO2avg");
             Assert.True(Ui.Until(() => o22.Text == "O2: 8.816 mg/l"), o22.Text);
             Ui.Click(f, "checkBoxUnits2");
             Assert.True(Ui.Until(() => o22.Text == "O2: 207.33 hPa"), o22.Text);
             Assert.True(Ui.Until(() => avg.Text == "O2[avg]: 21.00 %"), avg.Text);
-            Gas("o2=5.0 temp=21.5 pressure=1013");
+            Ui.Gas("o2=5.0 temp=21.5 pressure=1013");
             Assert.True(Ui.Until(() => avg.Text == "O2[avg]: 13.00 %"), avg.Text);
             Assert.True(Ui.Until(() => o22.Text == "O2: 49.37 hPa"), o22.Text);
             // Log every second to the USB stick.
@@ -196,7 +185,7 @@ namespace GASmixingDEVICE.Tests
             // A log that cannot be written (here a folder that is not on the stick) is reported
             // and logging stops.
             Ui.Click(f, "radioButton2");
-            Type(f, "textBoxFilename", "no/log");
+            Ui.Type(f, "textBoxFilename", "no/log");
             Ui.Click(f, "radioButton1");
             Assert.True(Ui.Until(() => Ui.Get<RadioButton>(f, "radioButton2").Checked));
             Assert.True(Ui.Until(() => Ui.Messages.Contains(" USB key not found!\n Please insert the USB key and\n re-activate data logging!")));

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -11,15 +9,10 @@ namespace GASmixingDEVICE.Tests
     /// </summary>
     public class SerialTests
     {
-        static void Gas(string state)
-        {
-            File.WriteAllText(Environment.GetEnvironmentVariable("DEVICE_STATE"), state.Replace(' ', '\n'));
-        }
-
         [Fact]
         public void SimpleO2ShowsTheSensorsGasAndFollowsIt()
         {
-            Gas("o2=20.95 temp=21.5");
+            Ui.Gas("o2=20.95 temp=21.5");
             MotherClass mc = Ui.Start();
             mc.TemperatureOffset = 0;
             mc.RightsSimpleO2 = true;
@@ -27,7 +20,7 @@ namespace GASmixingDEVICE.Tests
             Ui.Click(mc.f2, "button2");
             Label o2 = Ui.Get<Label>(mc.f15, "labelO2");
             Assert.True(Ui.Until(() => o2.Text == "O2: 20.95 %"), o2.Text);
-            Gas("o2=5.5 temp=21.5");
+            Ui.Gas("o2=5.5 temp=21.5");
             Assert.True(Ui.Until(() => o2.Text == "O2: 5.50 %"), o2.Text);
             mc.f15.Close();
             mc.f2.Close();
@@ -36,7 +29,7 @@ namespace GASmixingDEVICE.Tests
         [Fact]
         public void BatteryIconFollowsTheBatteryUnit()
         {
-            Gas("battery=2800");
+            Ui.Gas("battery=2800");
             MotherClass mc = Ui.Start();
             mc.f2 = Ui.Show(new FormBasic(mc));
             Assert.True(Ui.Until(() => Ui.Get<PictureBox>(mc.f2, "pictureBoxBatery2").Visible));

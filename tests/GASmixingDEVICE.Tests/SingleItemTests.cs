@@ -11,15 +11,10 @@ namespace GASmixingDEVICE.Tests
     {
         const string Txt = "\\Storage Card\\ECHO\\BlistO2data\\Txt\\";
 
-        static void Gas(string state)
-        {
-            File.WriteAllText(Environment.GetEnvironmentVariable("DEVICE_STATE"), state.Replace(' ', '\n'));
-        }
-
         /// <summary>Opens the menu with all rights and clicks a measurement button.</summary>
         static MotherClass Menu(string button, string language = "ANG")
         {
-            Gas("temp=20 pressure=1000");
+            Ui.Gas("temp=20 pressure=1000");
             MotherClass mc = Ui.Start();
             mc.Language = language;
             mc.TemperatureOffset = 0;
@@ -56,7 +51,7 @@ namespace GASmixingDEVICE.Tests
             Label status = Ui.Get<Label>(form, "labelStatus");
             for (int i = 0; i < o2.Length; i++)
             {
-                Gas("o2=" + o2[i] + " temp=20 pressure=1000");
+                Ui.Gas("o2=" + o2[i] + " temp=20 pressure=1000");
                 if (i > 0)
                     Ui.Click(form, "buttonStart");
                 Tap(form, x, y);

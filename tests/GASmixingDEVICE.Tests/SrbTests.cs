@@ -8,14 +8,9 @@ namespace GASmixingDEVICE.Tests
     /// <summary>SRB O2 and single SRB against the sensor stand-in.</summary>
     public class SrbTests
     {
-        static void Gas(string state)
-        {
-            File.WriteAllText(Environment.GetEnvironmentVariable("DEVICE_STATE"), state.Replace(' ', '\n'));
-        }
-
         static MotherClass Menu(string button)
         {
-            Gas("o2=10 temp=20");
+            Ui.Gas("o2=10 temp=20");
             MotherClass mc = Ui.Start();
             File.WriteAllText(Ui.AutoRun + "SRBsetting.txt", "2\n");
             mc.UserLevel = 3;
@@ -31,7 +26,7 @@ namespace GASmixingDEVICE.Tests
             MotherClass mc = Menu("buttonSRB_meas");
             Label o2 = Ui.Get<Label>(mc.f19, "labelO2"), avg = Ui.Get<Label>(mc.f19, "labelO2avg");
             Assert.True(Ui.Until(() => avg.Text == "10.00 %"), avg.Text);
-            Gas("o2=20 temp=20");
+            Ui.Gas("o2=20 temp=20");
             Assert.True(Ui.Until(() => o2.Text == "20.00 %"), o2.Text);
             Assert.Equal("15.00 %", avg.Text);
             Assert.True(Ui.Until(() => avg.Text == "20.00 %"), avg.Text);
@@ -58,7 +53,7 @@ namespace GASmixingDEVICE.Tests
             Assert.True(Ui.Until(() => mc.FormSRBsettings == null && Ui.Get<bool>(srb, "focus")));
 
             Label status = Ui.Get<Label>(srb, "labelStatus"), o2 = Ui.Get<Label>(srb, "labelO2");
-            Gas("o2=20.95 temp=20");
+            Ui.Gas("o2=20.95 temp=20");
             for (int run = 0; run < 2; run++)
             {
                 // Start, then Repeat: each run counts its own stable readings.

@@ -107,6 +107,22 @@ namespace GASmixingDEVICE.Tests
             }
         }
 
+        /// <summary>
+        /// Sets the gas of the device stand-in: key=value pairs (o2, temp, pressure, battery)
+        /// written to the state file that tests/run.sh names in DEVICE_STATE.
+        /// </summary>
+        public static void Gas(string state)
+        {
+            File.WriteAllText(Environment.GetEnvironmentVariable("DEVICE_STATE"), state.Replace(' ', '\n'));
+        }
+
+        /// <summary>Taps a text box and types the text on the keypad it opens.</summary>
+        public static void Type(Form form, string box, string text)
+        {
+            Answers.Enqueue(text);
+            Focus(form, box);
+        }
+
         /// <summary>Lets the message loop run for a while.</summary>
         public static void Pump(int ms = 300)
         {
