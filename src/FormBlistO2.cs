@@ -722,6 +722,8 @@ namespace GASmixingDEVICE
                     if (labelConcO2[i] == null)
                     {
                         labelConcO2[i] = new Label();
+                        // A tap on the value is a tap on its pocket.
+                        labelConcO2[i].Click += panel1_Click;
                     }
 
                     labelConcO2[i].Text = "O2:" + p.O2String + "%";

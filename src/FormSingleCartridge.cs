@@ -1648,6 +1648,9 @@ namespace GASmixingDEVICE
                 labelO2DOWN.BackColor = Color.LightBlue;
                 panel1.Controls.Add(labelO2DOWN);
                 labelO2DOWN.BringToFront();
+                // A tap on a picture or the label is a tap on the panel at that point.
+                foreach (Control c in panel1.Controls)
+                    c.Click += panel1_Click;
             }
             else
             {

@@ -1699,6 +1699,9 @@ namespace GASmixingDEVICE
                 labelO2UP.BackColor = Color.LightBlue;
                 panel1.Controls.Add(labelO2UP);
                 labelO2UP.BringToFront();
+                // A tap on the picture or label is a tap on the panel at that point.
+                foreach (Control c in panel1.Controls)
+                    c.Click += panel1_Click;
             }
             else
             {

@@ -1960,6 +1960,9 @@ namespace GASmixingDEVICE
                 labelO2UP.BringToFront();
                 panel1.Controls.Add(labelO2DOWN);
                 labelO2DOWN.BringToFront();
+                // A tap on a picture or label is a tap on the panel at that point.
+                foreach (Control c in panel1.Controls)
+                    c.Click += panel1_Click;
 
             }
             else

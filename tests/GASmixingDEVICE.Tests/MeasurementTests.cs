@@ -25,13 +25,11 @@ namespace GASmixingDEVICE.Tests
             return mc;
         }
 
-        /// <summary>Taps pocket i of the blister drawing and waits until its measurement ends.</summary>
+        /// <summary>Taps the O2 value on pocket i of the blister drawing and waits until its measurement ends.</summary>
         static void MeasurePocket(Form blister, int i)
         {
-            Panel panel = Ui.Get<Panel>(blister, "panel1");
-            Rectangle pocket = Ui.Get<Rectangle[]>(blister, "kapsule")[i];
-            Cursor.Position = panel.PointToScreen(new Point(pocket.X + pocket.Width / 2, pocket.Y + pocket.Height / 2));
-            Ui.Click(blister, "panel1");
+            Rectangle value = Ui.Get<Label[]>(blister, "labelConcO2")[i].Bounds;
+            Ui.Tap(Ui.Get<Panel>(blister, "panel1"), new Point(value.X + value.Width / 2, value.Y + value.Height / 2));
             Assert.False(Ui.Get<Button>(blister, "buttonStart").Enabled);
             Assert.True(Ui.Until(() => Ui.Get<Button>(blister, "buttonStart").Enabled, 40000));
         }

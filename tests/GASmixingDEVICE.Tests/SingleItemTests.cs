@@ -25,13 +25,6 @@ namespace GASmixingDEVICE.Tests
             return mc;
         }
 
-        /// <summary>Taps the measuring panel at a point, as a finger does.</summary>
-        static void Tap(Form form, int x, int y)
-        {
-            Cursor.Position = Ui.Get<Panel>(form, "panel1").PointToScreen(new Point(x, y));
-            Ui.Click(form, "panel1");
-        }
-
         /// <summary>Enters the product code and the control number (an empty one first).</summary>
         static void Product(MotherClass mc, Form form, string code)
         {
@@ -54,7 +47,7 @@ namespace GASmixingDEVICE.Tests
                 Ui.Gas("o2=" + o2[i] + " temp=20 pressure=1000");
                 if (i > 0)
                     Ui.Click(form, "buttonStart");
-                Tap(form, x, y);
+                Ui.Tap(Ui.Get<Panel>(form, "panel1"), new Point(x, y));
                 Assert.True(Ui.Until(() => status.Text.EndsWith("finished") || status.Text.EndsWith("fertig"), 40000), status.Text);
             }
         }

@@ -169,6 +169,18 @@ namespace GASmixingDEVICE.Tests
             Pump(50);
         }
 
+        /// <summary>
+        /// Taps a point of a control as a finger does: the pointer goes there and the topmost
+        /// child at the point takes the click, as under Mono.
+        /// </summary>
+        public static void Tap(Control parent, System.Drawing.Point at)
+        {
+            Cursor.Position = parent.PointToScreen(at);
+            Control c = parent.GetChildAtPoint(at) ?? parent;
+            typeof(Control).GetMethod("OnClick", Any).Invoke(c, new object[] { EventArgs.Empty });
+            Pump(50);
+        }
+
         /// <summary>Gives a control the focus, as a tap on it does (text boxes open their keypad).</summary>
         public static void Focus(object form, string control)
         {
