@@ -315,19 +315,21 @@ namespace GASmixingDEVICE
             mc.UserAction();
             try
             {
+                // The values are parsed before the file is opened, so a refused value leaves the
+                // saved settings as they were.
+                mc.Max_Login_Atempts = int.Parse(textBoxAtempts.Text);
+                // Minutes are stored as seconds, so 15 becomes 900. This must stay the inverse
+                // of the division by 60 on load. Under the default unchecked context, entries
+                // above 35791394 wrap when multiplied.
+                mc.Logout_timespan = int.Parse(textBoxInterval.Text) * 60;
+                mc.Auto_Login = checkBox1.Checked;
+                mc.SRB_Measuremetns_NoLoginRequired = checkBox3.Checked;
+                mc.Hide_Unavailable_Items = checkBox5.Checked;
+
                 // The file is rewritten whole. The line order below must match the reads in
                 // FormLoginSettings_GotFocus.
                 using (StreamWriter sw = new StreamWriter(@"\Flash Disk\AutoRun\LoginSettings.txt"))
                 {
-                    mc.Max_Login_Atempts = int.Parse(textBoxAtempts.Text);
-                    // Minutes are stored as seconds, so 15 becomes 900. This must stay the inverse
-                    // of the division by 60 on load. Under the default unchecked context, entries
-                    // above 35791394 wrap when multiplied.
-                    mc.Logout_timespan = int.Parse(textBoxInterval.Text) * 60;
-                    mc.Auto_Login = checkBox1.Checked;
-                    mc.SRB_Measuremetns_NoLoginRequired = checkBox3.Checked;
-                    mc.Hide_Unavailable_Items = checkBox5.Checked;
-
                     // The attempts line is written as typed, not as the parsed number, so "03" is
                     // kept as "03".
                     sw.WriteLine(textBoxAtempts.Text);

@@ -340,7 +340,7 @@ namespace GASmixingDEVICE
             this.textBoxManualT.Name = "textBoxManualT";
             this.textBoxManualT.Size = new System.Drawing.Size(100, 42);
             this.textBoxManualT.TabIndex = 88;
-            this.textBoxManualT.Text = "21.0";
+            this.textBoxManualT.Text = "21.00";
             this.textBoxManualT.GotFocus += new System.EventHandler(this.textBoxManualT_GotFocus);
             // 
             // label13

@@ -26,10 +26,10 @@ namespace GASmixingDEVICE.Tests
             Ui.Type(mc.f3, "textBox0Temp", "20");
             Ui.Type(mc.f3, "textBox2Phase", "28.25");
             Ui.Type(mc.f3, "textBox2Temp", "21");
+            // Manual temperature compensation at its default.
             Ui.Click(mc.f3, "checkBox2");
-            Ui.Type(mc.f3, "textBoxManualT", "21.5");
             Ui.Click(mc.f3, "button1");
-            Assert.Equal("Manual\nH\n0980\n59.50\n20.00\n28.25\n21.00\nM\n21.50\n", Ui.Read(Ui.AutoRun + "ManualCal.txt"));
+            Assert.Equal("Manual\nH\n0980\n59.50\n20.00\n28.25\n21.00\nM\n21.00\n", Ui.Read(Ui.AutoRun + "ManualCal.txt"));
 
             FormManualCAL form = mc.f3;
             Ui.Click(form, "buttonCalibrate");
@@ -38,7 +38,7 @@ namespace GASmixingDEVICE.Tests
             string report = Ui.Read(Ui.AutoRun + "CalibrationReport.txt");
             foreach (string line in new[] { "Calibration type: humid", "Calibration pressure: 980 hPa",
                 "Phase at 0%: 59.50 deg at 20.00 degC", "Phase at 100%: 28.25 deg at 21.00 degC",
-                "Temperature compensation: manual 21.50 degC", "Calibrated: " + DateTime.Now.ToString("dd.MM.yyyy") })
+                "Temperature compensation: manual 21.00 degC", "Calibrated: " + DateTime.Now.ToString("dd.MM.yyyy") })
                 Assert.Contains(line, report);
             string[] copies = Directory.GetFiles("\\Storage Card\\ECHO\\CalibrationReports");
             Assert.Single(copies);

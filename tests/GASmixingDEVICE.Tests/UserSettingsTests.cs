@@ -178,6 +178,15 @@ namespace GASmixingDEVICE.Tests
             Ui.Click(f, "pictureBoxSave");
             Assert.Equal(new[] { "5", "120", "False", "True", "True" }, File.ReadAllLines(Ui.AutoRun + "LoginSettings.txt").Take(5));
             Assert.True(mc.Max_Login_Atempts == 5 && mc.Logout_timespan == 120 && !mc.Auto_Login && mc.SRB_Measuremetns_NoLoginRequired && mc.Hide_Unavailable_Items);
+            // A number too large is refused and the saved settings stay; the screen opens again.
+            string saved = Ui.Read(Ui.AutoRun + "LoginSettings.txt");
+            Ui.Type(f, "textBoxAtempts", "99999999999");
+            Ui.Click(f, "pictureBoxSave");
+            Assert.StartsWith("Error saving login settings", Ui.Messages[Ui.Messages.Count - 1]);
+            Assert.Equal(saved, Ui.Read(Ui.AutoRun + "LoginSettings.txt"));
+            f.Close();
+            f = mc.FromLoginSettings = Ui.Show(new FormLoginSettings(mc));
+            Assert.Equal("5", Ui.Get<TextBox>(f, "textBoxAtempts").Text);
         }
 
         [Fact]
