@@ -1,3 +1,5 @@
+using System.Diagnostics;
+using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
 
@@ -39,6 +41,22 @@ namespace GASmixingDEVICE.Tests
             Assert.Equal("1234", Ui.Get<TextBox>(mc.FormAdd, "textBoxSifra").Text);
             Assert.Equal("Aspirin 500", Ui.Get<TextBox>(mc.FormAdd, "textBoxNaziv").Text);
             Assert.Equal("2.5", Ui.Get<TextBox>(mc.FormAdd, "textBoxKrit1").Text);
+        }
+
+        [Fact]
+        public void NoKeypadOpensByItselfAfterAMessage()
+        {
+            MotherClass mc = Ui.Start();
+            mc.FormAdd = Ui.Show(new FormAddProduct(mc));
+            // A code with no product gives a message; the second code is for a keypad nobody tapped.
+            Ui.Answers.Enqueue("1234");
+            Ui.Answers.Enqueue("5678");
+            // A real tap on the box: the focus a tap gives differs from Ui.Focus and Focus().
+            TextBox box = Ui.Get<TextBox>(mc.FormAdd, "textBoxSifra");
+            Point p = box.PointToScreen(new Point(box.Width / 2, box.Height / 2));
+            Process.Start("xdotool", "mousemove " + p.X + " " + p.Y + " click 1").WaitForExit();
+            Ui.Pump(2000);
+            Assert.Equal(new[] { "Under this code can not find the product!\nInsert it manually!" }, Ui.Messages);
         }
     }
 }
