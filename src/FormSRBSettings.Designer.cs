@@ -75,7 +75,7 @@ namespace GASmixingDEVICE {
         public FormSRBSettings(GASmixingDEVICE.MotherClass mcTemp) {
             this.InitializeComponent();
             this.mc = mcTemp;
-            this.pictureBoxSave.Focus();
+            this.ActiveControl = this.pictureBoxSave;
 
 
         }
