@@ -1,5 +1,3 @@
-using System.Diagnostics;
-using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
 
@@ -51,10 +49,7 @@ namespace GASmixingDEVICE.Tests
             // A code with no product gives a message; the second code is for a keypad nobody tapped.
             Ui.Answers.Enqueue("1234");
             Ui.Answers.Enqueue("5678");
-            // A real tap on the box: the focus a tap gives differs from Ui.Focus and Focus().
-            TextBox box = Ui.Get<TextBox>(mc.FormAdd, "textBoxSifra");
-            Point p = box.PointToScreen(new Point(box.Width / 2, box.Height / 2));
-            Process.Start("xdotool", "mousemove " + p.X + " " + p.Y + " click 1").WaitForExit();
+            Ui.Tap(mc.FormAdd, "textBoxSifra");
             Ui.Pump(2000);
             Assert.Equal(new[] { "Under this code can not find the product!\nInsert it manually!" }, Ui.Messages);
         }

@@ -177,6 +177,15 @@ namespace GASmixingDEVICE.Tests
             Pump(50);
         }
 
+        /// <summary>Taps a control on the screen through X, as a finger does: under Mono the focus
+        /// and activation a real tap gives differ from those of Click and Focus.</summary>
+        public static void Tap(object form, string control)
+        {
+            Control c = Get<Control>(form, control);
+            System.Drawing.Point p = c.PointToScreen(new System.Drawing.Point(c.Width / 2, c.Height / 2));
+            System.Diagnostics.Process.Start("xdotool", "mousemove " + p.X + " " + p.Y + " click 1").WaitForExit();
+        }
+
         /// <summary>Shows a form and lets its activation run.</summary>
         public static T Show<T>(T form) where T : Form
         {
