@@ -466,10 +466,12 @@ namespace GASmixingDEVICE
             }
             Serial2.DataReceived2 -= new Serial2.DataReceivedEventHandler(Incoming2);//for O2
             Serial3.DataReceived3 -= new Serial3.DataReceivedEventHandler(Incoming3);//for PT
-            // Cleared so the next focus rereads the settings files and subscribes again without
-            // adding duplicate handlers.
+            // Cleared so the setup rereads the settings files and subscribes again, without
+            // adding duplicate handlers, once the settings form has closed: under Mono this screen
+            // gets neither GotFocus nor Activated then, so the form's Closed runs it.
             focus = false;
             mc.FormSRBsettings = new FormSRBSettings(mc);
+            mc.FormSRBsettings.Closed += new EventHandler(FormSRBO2Single_GotFocus);
             mc.FormSRBsettings.Show();
         }
 

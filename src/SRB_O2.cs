@@ -580,12 +580,14 @@ namespace GASmixingDEVICE
             mc.UserAction();
             mc.NavigationFromSRBO2 = true;
             if (mc.FormSRBsettings != null) { mc.FormSRBsettings.Close(); mc.FormSRBsettings = null; }
-            // Detaching and clearing focus makes the next GotFocus resubscribe and reread the
-            // window length saved by the settings form.
+            // Detaching and clearing focus makes the setup run again once the settings form has
+            // closed, which resubscribes and rereads the window length it saved. Under Mono this
+            // screen gets neither GotFocus nor Activated then, so the form's Closed runs it.
             Serial2.DataReceived2 -= new Serial2.DataReceivedEventHandler(this.Incoming2);
             Serial3.DataReceived3 -= new Serial3.DataReceivedEventHandler(this.Incoming3);
             focus = false;
             mc.FormSRBsettings = new FormSRBSettings(mc);
+            mc.FormSRBsettings.Closed += new EventHandler(this.SRB_O2_GotFocus);
             mc.FormSRBsettings.Show();
         }
 

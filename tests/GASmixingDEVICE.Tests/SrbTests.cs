@@ -39,7 +39,9 @@ namespace GASmixingDEVICE.Tests
         {
             MotherClass mc = Menu("buttonSingleSRBMeas");
             Form srb = mc.FormSRBsingle;
-            Ui.Click(srb, "pictureBoxSettings");
+            // The user takes a second over whatever the settings screen shows as it opens.
+            Ui.ReadUntil = DateTime.Now.AddSeconds(1);
+            Ui.Tap(srb, "pictureBoxSettings");
             Assert.True(Ui.Until(() => Form.ActiveForm == mc.FormSRBsettings));
             foreach (var entry in new[] { "SRBaverage:3", "X1:2", "Y1:0.05", "T1:2", "T2:6" })
             {
@@ -49,8 +51,8 @@ namespace GASmixingDEVICE.Tests
             Ui.Click(mc.FormSRBsettings, "pictureBoxSave");
             Assert.Equal("3", Ui.Read(Ui.AutoRun + "SRBsetting.txt").Trim());
             Assert.Equal("2\n0.05\n2\n6", Ui.Read(Ui.AutoRun + "SRBsettingSingle.txt").Trim().Replace("\r", ""));
-            mc.FormSRBsettings.Close();
-            Assert.True(Ui.Until(() => mc.FormSRBsettings == null && Ui.Get<bool>(srb, "focus")));
+            Ui.Tap(mc.FormSRBsettings, "pictureBox5");
+            Assert.True(Ui.Until(() => mc.FormSRBsettings == null));
 
             Label status = Ui.Get<Label>(srb, "labelStatus"), o2 = Ui.Get<Label>(srb, "labelO2");
             Ui.Gas("o2=20.95 temp=20");

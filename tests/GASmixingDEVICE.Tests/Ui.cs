@@ -20,6 +20,8 @@ namespace GASmixingDEVICE.Tests
         /// <summary>Answers for the next dialogs: a DialogResult for a message box, a string typed
         /// on a keypad. A message box with no answer queued gets OK (Yes where OK is missing).</summary>
         public static readonly Queue<object> Answers = new Queue<object>();
+        /// <summary>Dialogs are left open until then, as a user takes a while to answer them.</summary>
+        public static DateTime ReadUntil;
         static System.Windows.Forms.Timer timer;
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
@@ -83,6 +85,8 @@ namespace GASmixingDEVICE.Tests
 
         static void AnswerDialogs(object sender, EventArgs e)
         {
+            if (DateTime.Now < ReadUntil)
+                return;
             foreach (Form f in OpenForms())
             {
                 if (!f.Visible || !f.Modal || f.DialogResult != DialogResult.None)
