@@ -23,5 +23,5 @@ exe="$root/src/bin/Debug/net48/GASmixingDEVICE.exe"
 if [ -n "$DISPLAY" ]; then
     mono "$exe"
 else
-    xvfb-run -a -s "-screen 0 800x600x24" sh -c "matchbox-window-manager -use_titlebar no & mono '$exe'"
+    xvfb-run -a -s "-screen 0 800x600x24" sh -c "matchbox-window-manager -use_titlebar no & sleep 1; mono '$exe'"
 fi

@@ -109,6 +109,8 @@ namespace GASmixingDEVICE
 
         private void mainscren_GotFocus(object sender, EventArgs e)
         {
+            // Shown runs this too: under Mono the first activation can be lost, and the login
+            // screen must come up at every start.
             if (!mc.LogInStatus)
             {
                 this.Hide();
@@ -367,6 +369,7 @@ namespace GASmixingDEVICE
             this.Text = "HandO2";
             this.GotFocus += new System.EventHandler(this.mainscren_GotFocus);
             this.Activated += new System.EventHandler(this.mainscren_GotFocus);
+            this.Shown += new System.EventHandler(this.mainscren_GotFocus);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.mainscren_MouseMove);
             this.ResumeLayout(false);
         }
