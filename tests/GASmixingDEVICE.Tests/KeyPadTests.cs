@@ -40,5 +40,18 @@ namespace GASmixingDEVICE.Tests
             Assert.Equal("Aspirin 500", Ui.Get<TextBox>(mc.FormAdd, "textBoxNaziv").Text);
             Assert.Equal("2.5", Ui.Get<TextBox>(mc.FormAdd, "textBoxKrit1").Text);
         }
+
+        [Fact]
+        public void NoKeypadOpensByItselfAfterAMessage()
+        {
+            MotherClass mc = Ui.Start();
+            mc.FormAdd = Ui.Show(new FormAddProduct(mc));
+            // A code with no product gives a message; the second code is for a keypad nobody tapped.
+            Ui.Answers.Enqueue("1234");
+            Ui.Answers.Enqueue("5678");
+            Ui.Tap(mc.FormAdd, "textBoxSifra");
+            Ui.Pump(2000);
+            Assert.Equal(new[] { "Under this code can not find the product!\nInsert it manually!" }, Ui.Messages);
+        }
     }
 }

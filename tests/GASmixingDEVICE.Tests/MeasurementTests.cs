@@ -30,7 +30,7 @@ namespace GASmixingDEVICE.Tests
         {
             Rectangle value = Ui.Get<Label[]>(blister, "labelConcO2")[i].Bounds;
             Ui.Tap(Ui.Get<Panel>(blister, "panel1"), new Point(value.X + value.Width / 2, value.Y + value.Height / 2));
-            Assert.False(Ui.Get<Button>(blister, "buttonStart").Enabled);
+            Assert.True(Ui.Until(() => !Ui.Get<Button>(blister, "buttonStart").Enabled));
             Assert.True(Ui.Until(() => Ui.Get<Button>(blister, "buttonStart").Enabled, 40000));
         }
 

@@ -20,6 +20,8 @@ namespace GASmixingDEVICE.Tests
         /// <summary>Answers for the next dialogs: a DialogResult for a message box, a string typed
         /// on a keypad. A message box with no answer queued gets OK (Yes where OK is missing).</summary>
         public static readonly Queue<object> Answers = new Queue<object>();
+        /// <summary>Dialogs are left open until then, as a user takes a while to answer them.</summary>
+        public static DateTime ReadUntil;
         static System.Windows.Forms.Timer timer;
         const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
@@ -83,6 +85,8 @@ namespace GASmixingDEVICE.Tests
 
         static void AnswerDialogs(object sender, EventArgs e)
         {
+            if (DateTime.Now < ReadUntil)
+                return;
             foreach (Form f in OpenForms())
             {
                 if (!f.Visible || !f.Modal || f.DialogResult != DialogResult.None)
@@ -169,24 +173,27 @@ namespace GASmixingDEVICE.Tests
             Pump(50);
         }
 
-        /// <summary>
-        /// Taps a point of a control as a finger does: the pointer goes there and the topmost
-        /// child at the point takes the click, as under Mono.
-        /// </summary>
-        public static void Tap(Control parent, System.Drawing.Point at)
-        {
-            Cursor.Position = parent.PointToScreen(at);
-            Control c = parent.GetChildAtPoint(at) ?? parent;
-            typeof(Control).GetMethod("OnClick", Any).Invoke(c, new object[] { EventArgs.Empty });
-            Pump(50);
-        }
-
         /// <summary>Gives a control the focus, as a tap on it does (text boxes open their keypad).</summary>
         public static void Focus(object form, string control)
         {
             Control c = Get<Control>(form, control);
             typeof(Control).GetMethod("OnGotFocus", Any).Invoke(c, new object[] { EventArgs.Empty });
             Pump(50);
+        }
+
+        /// <summary>Taps a control on the screen through X, as a finger does: under Mono the focus
+        /// and activation a real tap gives differ from those of Click and Focus.</summary>
+        public static void Tap(object form, string control)
+        {
+            Control c = Get<Control>(form, control);
+            Tap(c, new System.Drawing.Point(c.Width / 2, c.Height / 2));
+        }
+
+        /// <summary>Taps a point of a control through X: the topmost child there takes the tap.</summary>
+        public static void Tap(Control c, System.Drawing.Point at)
+        {
+            System.Drawing.Point p = c.PointToScreen(at);
+            System.Diagnostics.Process.Start("xdotool", "mousemove " + p.X + " " + p.Y + " click 1").WaitForExit();
         }
 
         /// <summary>Shows a form and lets its activation run.</summary>
