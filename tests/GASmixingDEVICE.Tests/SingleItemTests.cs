@@ -46,7 +46,13 @@ namespace GASmixingDEVICE.Tests
             {
                 Ui.Gas("o2=" + o2[i] + " temp=20 pressure=1000");
                 if (i > 0)
-                    Ui.Click(form, "buttonStart");
+                {
+                    // Next is tapped through X too: a second tap on the same point within the
+                    // double-click time would be a double click, which starts nothing.
+                    string finished = status.Text;
+                    Ui.Tap(form, "buttonStart");
+                    Assert.True(Ui.Until(() => status.Text != finished), status.Text);
+                }
                 Ui.Tap(Ui.Get<Panel>(form, "panel1"), new Point(x, y));
                 Assert.True(Ui.Until(() => status.Text.EndsWith("finished") || status.Text.EndsWith("fertig"), 40000), status.Text);
             }

@@ -69,6 +69,11 @@ namespace GASmixingDEVICE.Tests
             if (program != null)
                 foreach (object serial in new object[] { program.sp, program.sp2, program.sp3 })
                     Get<System.IO.Ports.SerialPort>(serial, "port").Close();
+            // A new process starts with no form listening on the ports; a form the last test left
+            // open and then disposed would otherwise still be handed each frame.
+            foreach (Type serial in new[] { typeof(Serial), typeof(Serial2), typeof(Serial3) })
+                foreach (FieldInfo handlers in serial.GetFields(BindingFlags.NonPublic | BindingFlags.Static))
+                    handlers.SetValue(null, null);
             program = new MotherClass();
             return program;
         }
