@@ -25,6 +25,12 @@ namespace GASmixingDEVICE.Tests
             Ui.Pump();
         }
 
+        /// <summary>Waits until the main screen names the user: it sets itself up when it is activated.</summary>
+        static bool Names(MotherClass mc, string name)
+        {
+            return Ui.Until(() => Ui.Get<Label>(mc.mScreen, "labelUser").Text == name);
+        }
+
         [Fact]
         public void StartLoadsTheSavedSettings()
         {
@@ -52,7 +58,7 @@ namespace GASmixingDEVICE.Tests
             Assert.True(mc.LogInStatus && mc.RightsSensorCheck && mc.RightsChangeO2concetration);
             Assert.Equal(4, mc.UserLevel);
             Assert.True(Ui.Until(() => mc.mScreen.Visible && !mc.login.Visible));
-            Assert.Contains("admin", Ui.Get<Label>(mc.mScreen, "labelUser").Text);
+            Assert.True(Names(mc, "admin"), Ui.Get<Label>(mc.mScreen, "labelUser").Text);
 
             Ui.Click(mc.mScreen, "buttonMeasurements");
             Assert.True(mc.f2.Visible && !mc.mScreen.Visible);
@@ -94,6 +100,8 @@ namespace GASmixingDEVICE.Tests
         {
             MotherClass mc = StartAtLogin();
             LogIn(mc, "admin", "Admin#2026");
+            // The main screen starts its idle check as it names the user.
+            Assert.True(Names(mc, "admin"));
             mc.Logout_timespan = 1;
             Ui.Click(mc.mScreen, "buttonMeasurements");
             Assert.True(Ui.Until(() => mc.UserName == null && mc.login.Visible, 5000));

@@ -46,7 +46,9 @@ namespace GASmixingDEVICE.Tests
             File.WriteAllLines(Ui.AutoRun + "DeviceInfo.txt", info);
             Ui.Click(mc.f2, "buttonSingle");
             Form f = mc.f10;
-            Ui.Get<ComboBox>(f, "sifraComboBox").SelectedIndex = 0;
+            ComboBox codes = Ui.Get<ComboBox>(f, "sifraComboBox");
+            Assert.True(Ui.Until(() => codes.Items.Count > 0));
+            codes.SelectedIndex = 0;
             Ui.Answers.Enqueue("");
             Ui.Focus(f, "textBoxKontrolnaSt");
             Assert.Equal("Try again", Ui.Messages[Ui.Messages.Count - 1]);

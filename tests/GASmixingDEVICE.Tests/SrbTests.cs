@@ -39,6 +39,7 @@ namespace GASmixingDEVICE.Tests
         {
             MotherClass mc = Menu("buttonSingleSRBMeas");
             Form srb = mc.FormSRBsingle;
+            Assert.True(Ui.Until(() => Ui.Get<PictureBox>(srb, "pictureBoxSettings").Visible));
             // The user takes a second over whatever the settings screen shows as it opens.
             Ui.ReadUntil = DateTime.Now.AddSeconds(1);
             Ui.Tap(srb, "pictureBoxSettings");

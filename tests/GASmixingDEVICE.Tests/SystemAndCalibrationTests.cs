@@ -68,8 +68,8 @@ namespace GASmixingDEVICE.Tests
             mc.f5.Close();
             Ui.Pump();
             Ui.Click(mc.mScreen, "buttonMeasurements");
-            Ui.Pump();
-            Assert.Equal("Umerjanje O2", Ui.Get<Button>(mc.f2, "button1").Text);
+            Button adjustment = Ui.Get<Button>(mc.f2, "button1");
+            Assert.True(Ui.Until(() => adjustment.Text == "Umerjanje O2"), adjustment.Text);
         }
 
         [Fact]
@@ -78,9 +78,9 @@ namespace GASmixingDEVICE.Tests
             MotherClass mc = Admin();
             mc.f2 = Ui.Show(new FormBasic(mc));
             Ui.Click(mc.f2, "button1");
-            Ui.Pump();
             Form cal = mc.f4;
-            Assert.Equal("14/12/2026 12:00:00", Ui.Get<Label>(cal, "labelDate").Text);
+            Label date = Ui.Get<Label>(cal, "labelDate");
+            Assert.True(Ui.Until(() => date.Text == "14/12/2026 12:00:00"), date.Text);
 
             Ui.Answers.Enqueue("1");
             Ui.Click(cal, "buttonManual");
@@ -88,9 +88,8 @@ namespace GASmixingDEVICE.Tests
             Ui.Answers.Clear();
             File.WriteAllText(Ui.AutoRun + "LastAutoCal.txt", "21.0\r\n15/12/2026 08:30:00\r\n2\r\n");
             mc.f3.Close();
-            Ui.Pump();
             Assert.Null(mc.f3);
-            Assert.Equal("15/12/2026 08:30:00", Ui.Get<Label>(cal, "labelDate").Text);
+            Assert.True(Ui.Until(() => date.Text == "15/12/2026 08:30:00"), date.Text);
 
             OpenAndReturn(cal, "buttonTemperature", () => mc.FormTemperature);
             OpenAndReturn(cal, "buttonPressure", () => mc.FormPreassure);

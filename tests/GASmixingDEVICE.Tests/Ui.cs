@@ -201,11 +201,14 @@ namespace GASmixingDEVICE.Tests
             System.Diagnostics.Process.Start("xdotool", "mousemove " + p.X + " " + p.Y + " click 1").WaitForExit();
         }
 
-        /// <summary>Shows a form and lets its activation run.</summary>
+        /// <summary>Shows a form and lets its activation run: each screen sets itself up when it is
+        /// activated, which on a cold machine can come well after Show. Mono's form marks itself
+        /// active (is_active) as it raises Activated; a screen that hides itself as it shows has none.</summary>
         public static T Show<T>(T form) where T : Form
         {
             form.Show();
             form.Activate();
+            Until(() => Get<bool>(form, "is_active") || !form.Visible);
             Pump();
             return form;
         }
