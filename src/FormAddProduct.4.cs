@@ -295,13 +295,15 @@ namespace GASmixingDEVICE
 						else {
 							//Sprememba receptura v VialsBase
 							string vrstica;
+							int n = 0;
 							while ((vrstica = f.ReadLine()) != null)
 							{
-								if (vrstica == textBoxSifra.Text)
+								if (n++ % 8 == 0 && vrstica == textBoxSifra.Text)
 								{
 									// The vials record is eight lines: code, name, air limits, sub
 									// limits, units, position, salinity, ON/OFF. That is why seven
 									// old lines are discarded in total below.
+									n += 7;
 									f2.WriteLine(textBoxSifra.Text);
 									f.ReadLine();
 									f2.WriteLine(textBoxNaziv.Text);
