@@ -39,6 +39,7 @@ namespace GASmixingDEVICE
             // This runs on every focus, so the resume marker and the serial handler are set each
             // time; the guarded block below runs only once.
             mc.ContiniueWhereLeft = "add_prod";
+            Serial3.DataReceived3 -= new Serial3.DataReceivedEventHandler(Incoming3);
             Serial3.DataReceived3 += new Serial3.DataReceivedEventHandler(Incoming3); // [ EVENT ] Event Listener on Primary Serial //Sprotna ni zajeta, kritična koda!
 
             // The focus flag makes the setup below run on the first visit only, so later focus
