@@ -356,7 +356,12 @@ namespace GASmixingDEVICE
 
             // The file is opened with FileShare.ReadWrite so other code may keep it open for
             // reading or writing at the same time.
-            FileStream fs = new FileStream("\\Flash Disk\\AutoRun\\Counter.txt", FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+            FileStream fs;
+            try
+            {
+                fs = new FileStream("\\Flash Disk\\AutoRun\\Counter.txt", FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+            }
+            catch (Exception) { return; }
             StreamReader sr = new StreamReader(fs);
             //this line reads out immediately after creation.  
             try
@@ -388,7 +393,12 @@ namespace GASmixingDEVICE
             mc.UserAction();
 
             string filePath = "";
-            FileStream fs = new FileStream("\\Flash Disk\\AutoRun\\Counter.txt", FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+            FileStream fs;
+            try
+            {
+                fs = new FileStream("\\Flash Disk\\AutoRun\\Counter.txt", FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite);
+            }
+            catch (Exception) { return; }
             StreamReader sr = new StreamReader(fs);
             //this line reads out immediately after creation.  
             try
