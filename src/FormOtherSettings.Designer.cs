@@ -175,7 +175,7 @@ namespace GASmixingDEVICE
             // 
             this.textBoxApx1.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Regular);
             this.textBoxApx1.Location = new System.Drawing.Point(3, 308);
-            this.textBoxApx1.MaxLength = 12;
+            this.textBoxApx1.MaxLength = 32767;
             this.textBoxApx1.Name = "textBoxApx1";
             this.textBoxApx1.Size = new System.Drawing.Size(792, 32);
             this.textBoxApx1.TabIndex = 166;
@@ -201,7 +201,7 @@ namespace GASmixingDEVICE
             // 
             this.textBoxApx3.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Regular);
             this.textBoxApx3.Location = new System.Drawing.Point(3, 384);
-            this.textBoxApx3.MaxLength = 12;
+            this.textBoxApx3.MaxLength = 32767;
             this.textBoxApx3.Name = "textBoxApx3";
             this.textBoxApx3.Size = new System.Drawing.Size(792, 32);
             this.textBoxApx3.TabIndex = 175;
@@ -211,7 +211,7 @@ namespace GASmixingDEVICE
             // 
             this.textBoxApx2.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Regular);
             this.textBoxApx2.Location = new System.Drawing.Point(3, 346);
-            this.textBoxApx2.MaxLength = 12;
+            this.textBoxApx2.MaxLength = 32767;
             this.textBoxApx2.Name = "textBoxApx2";
             this.textBoxApx2.Size = new System.Drawing.Size(792, 32);
             this.textBoxApx2.TabIndex = 188;
