@@ -75,11 +75,14 @@ namespace GASmixingDEVICE
         private void timer1_Tick(object sender, EventArgs e)
         {
             // The worker sets workFinished. The next tick, at most 500 ms later, closes the form
-            // with OK.
+            // with OK, or with Abort if the report could not be built.
             if (workFinished)
             {
                 timer1.Enabled = false;
-                buttonOK_Click(this, EventArgs.Empty);
+                if (reportStateOk)
+                    buttonOK_Click(this, EventArgs.Empty);
+                else
+                    buttonAbort_Click(this, EventArgs.Empty);
             }
             // The counter cycles 0, 1, 2, 3, so the label shows zero to three dots.
             counter++;
