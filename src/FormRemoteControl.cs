@@ -1314,7 +1314,7 @@ namespace GASmixingDEVICE
                             writeUsers.WriteLine(checkBox15.Checked.ToString());
                             writeUsers.WriteLine(checkBox16.Checked.ToString());
                             writeUsers.WriteLine(checkBox17.Checked.ToString());
-                            writeUsers.WriteLine(DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss tt"));
+                            writeUsers.WriteLine(DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss tt", CultureInfo.InvariantCulture));
 
                             if (mc.Language == "SLO")
                                 MessageBox.Show("Nov uporabnik je dodan uspešno!", "", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
@@ -1377,11 +1377,13 @@ namespace GASmixingDEVICE
                                     line = readUsers.ReadLine();
                                     writeUsers.WriteLine(checkBox17.Checked.ToString());
                                     line = readUsers.ReadLine(); // Date/Time
-                                    writeUsers.WriteLine(DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss tt"));
+                                    writeUsers.WriteLine(DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss tt", CultureInfo.InvariantCulture));
                                 }
                                 else
                                 {
                                     writeUsers.WriteLine(line);
+                                    for (int i = 0; i < 18 && (line = readUsers.ReadLine()) != null; i++)
+                                        writeUsers.WriteLine(line);
                                 }
                             }
                             if (mc.Language == "SLO")
@@ -1448,6 +1450,8 @@ namespace GASmixingDEVICE
                         else
                         {
                             writeUsers.WriteLine(line);
+                            for (int i = 0; i < 18 && !readUsers.EndOfStream; i++)
+                                writeUsers.WriteLine(readUsers.ReadLine());
                         }
                     }
                 }
