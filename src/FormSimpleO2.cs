@@ -525,7 +525,6 @@ namespace GASmixingDEVICE
         private void ResetTimer()
         {
             timer1.Enabled = false;
-            timer1.Dispose();
             mc.sp.DiscartIn(); mc.sp2.DiscartIn2(); mc.sp3.DiscartIn3();
             mc.sp.DiscartOut(); mc.sp2.DiscartOut2(); mc.sp3.DiscartOut3();
             timer_counter = 0;
@@ -819,8 +818,11 @@ namespace GASmixingDEVICE
 
             if (frmIKB.ShowDialog() == DialogResult.OK)
             {
-                // Only 1 to 499 fits the 500-slot buffers. Any other number is stored as 1.
-                if ((int.Parse(frmIKB.UserName) > 0) && (int.Parse(frmIKB.UserName) < 500))
+                // Only 1 to 499 fits the 500-slot buffers. Any other entry, an empty one too, is stored as 1.
+                int avgEntry = 0;
+                try { avgEntry = int.Parse(frmIKB.UserName); }
+                catch (Exception) { }
+                if ((avgEntry > 0) && (avgEntry < 500))
                 {
                     textBoxAVG.Text = frmIKB.UserName;
                     frmIKB.Close();
@@ -829,7 +831,7 @@ namespace GASmixingDEVICE
                 else
                 {
                     textBoxAVG.Text = "1";
-
+                    frmIKB.Close();
                 }
             }
             else
