@@ -928,8 +928,6 @@ namespace GASmixingDEVICE
             // timer1_Tick, so any exception during a tick ends in this reset.
             timer1.Enabled = false;
 
-            timer1.Dispose();
-
             mc.sp.DiscartIn();
             mc.sp2.DiscartIn2();
             mc.sp3.DiscartIn3();
