@@ -59,12 +59,11 @@ namespace GASmixingDEVICE
                                     labelStatus.Text = "Searching code in the database";
 
                                 String nasel = null;
-                                // A line that does not match consumes only that one line, so every
-                                // line of the file is compared with the code, not just the first
-                                // line of each record. A name, limit or ON/OFF line that equals
-                                // the entered code is therefore read as the start of a record. The
-                                // loop also keeps going after a match, so if a code appears twice
-                                // the fields end up holding the last record.
+                                // n counts the lines read, so only the first line of each record
+                                // is compared with the code. The loop also keeps going after a
+                                // match, so if a code appears twice the fields end up holding the
+                                // last record.
+                                int n = 0;
                                 while (!reader.EndOfStream)
                                 {
                                     // A medicine record is five lines: code, name, two limits as
@@ -73,8 +72,9 @@ namespace GASmixingDEVICE
 
                                     // The comparison is exact and case-sensitive, so extra spaces
                                     // on either side prevent a match.
-                                    if (line == textBoxSifra.Text)
+                                    if (n++ % 5 == 0 && line == textBoxSifra.Text)
                                     {
+                                        n += 4;
                                         // If the matching code is the last line of the file,
                                         // ReadLine returns null here. The name box is set to null
                                         // and the next IndexOf throws, so control goes to the
@@ -242,6 +242,7 @@ namespace GASmixingDEVICE
                                     labelStatus.Text = "Searching code in the database";
 
                                 String nasel = null;
+                                int n = 0;
                                 while (!reader.EndOfStream)
                                 {
                                     // A vial record is eight lines: code, name, air limits "a;b",
@@ -249,8 +250,9 @@ namespace GASmixingDEVICE
                                     // "h;v", salinity, then ON or OFF.
                                     String line = reader.ReadLine();//sifra
 
-                                    if (line == textBoxSifra.Text)
+                                    if (n++ % 8 == 0 && line == textBoxSifra.Text)
                                     {
+                                        n += 7;
                                         String line3 = reader.ReadLine();//ime
                                         nasel = line3;
 
@@ -466,14 +468,16 @@ namespace GASmixingDEVICE
                                     labelStatus.Text = "Searching code in the database";
 
                                 String nasel = null;
+                                int n = 0;
                                 while (!reader.EndOfStream)
                                 {
                                     // Tube records use the same five-line layout as medicine
                                     // records and fill the same boxes.
                                     String line = reader.ReadLine();//sifra
 
-                                    if (line == textBoxSifra.Text)
+                                    if (n++ % 5 == 0 && line == textBoxSifra.Text)
                                     {
+                                        n += 4;
                                         String line3 = reader.ReadLine();//ime
                                         nasel = line3;
 
@@ -613,6 +617,7 @@ namespace GASmixingDEVICE
                                     labelStatus.Text = "Searching code in the database";
 
                                 String nasel = null;
+                                int n = 0;
                                 while (!reader.EndOfStream)
                                 {
                                     // A cartridge record is seven lines: code, name, limits "a;b",
@@ -620,8 +625,9 @@ namespace GASmixingDEVICE
                                     // or OFF.
                                     String line = reader.ReadLine();//sifra
 
-                                    if (line == textBoxSifra.Text)
+                                    if (n++ % 7 == 0 && line == textBoxSifra.Text)
                                     {
+                                        n += 6;
                                         String line3 = reader.ReadLine();//ime
                                         nasel = line3;
 

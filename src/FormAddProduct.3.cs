@@ -99,13 +99,15 @@ public partial class FormAddProduct : Form
 						using (StreamWriter sw = new StreamWriter(tempFile))
 						{
 							string sLine = null;
+							int n = 0;
 							while ((sLine = sr.ReadLine()) != null)
 							{
 								// A record is its code line plus a fixed number of lines after it.
 								// The comparison is exact and case-sensitive, and an empty code
-								// matches any blank line in the file.
-								if (sLine == textBoxSifra.Text)
+								// matches a blank code line.
+								if (n++ % 5 == 0 && sLine == textBoxSifra.Text)
 								{
+									n += 4;
 									// Medical records are 5 lines: the code and these 4. Past the
 									// end of the file ReadLine returns null, so a short last
 									// record still ends the loop.
@@ -158,10 +160,12 @@ public partial class FormAddProduct : Form
 						using (StreamWriter sw = new StreamWriter(tempFile))
 						{
 							string sLine = null;
+							int n = 0;
 							while ((sLine = sr.ReadLine()) != null)
 							{
-								if (sLine == textBoxSifra.Text)
+								if (n++ % 8 == 0 && sLine == textBoxSifra.Text)
 								{
+									n += 7;
 									// Vials records are 8 lines: the code and these 7.
 									sLine = sr.ReadLine();
 									sLine = sr.ReadLine();
@@ -222,10 +226,12 @@ public partial class FormAddProduct : Form
 						using (StreamWriter sw = new StreamWriter(tempFile))
 						{
 							string sLine = null;
+							int n = 0;
 							while ((sLine = sr.ReadLine()) != null)
 							{
-								if (sLine == textBoxSifra.Text)
+								if (n++ % 5 == 0 && sLine == textBoxSifra.Text)
 								{
+									n += 4;
 									// Tube records are 5 lines, the same as medical.
 									sLine = sr.ReadLine();
 									sLine = sr.ReadLine();
@@ -270,10 +276,12 @@ public partial class FormAddProduct : Form
 						using (StreamWriter sw = new StreamWriter(tempFile))
 						{
 							string sLine = null;
+							int n = 0;
 							while ((sLine = sr.ReadLine()) != null)
 							{
-								if (sLine == textBoxSifra.Text)
+								if (n++ % 7 == 0 && sLine == textBoxSifra.Text)
 								{
+									n += 6;
 									// Cartridge records are 7 lines: the code and these 6.
 									sLine = sr.ReadLine();
 									sLine = sr.ReadLine();

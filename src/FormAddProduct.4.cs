@@ -67,13 +67,12 @@ namespace GASmixingDEVICE
 						if (buttonSave.Text == "Add new product" || buttonSave.Text == "Dodaj novo recepturo" || buttonSave.Text == "Neues Produkt hinzufügen")
 						{
 							string vrstica;
+							int n = 0;
 							while ((vrstica = f.ReadLine()) != null)
 							{
-								// The code is compared with every line of the file, not just the
-								// first line of each record. It must match exactly, case and
-								// spaces included. A name or limit line equal to the code also
-								// counts as a duplicate.
-								if (vrstica == textBoxSifra.Text)
+								// The code is compared with the first line of each record. It
+								// must match exactly, case and spaces included.
+								if (n++ % 5 == 0 && vrstica == textBoxSifra.Text)
 								{
 
 									if (mc.Language == "SLO"){
@@ -125,10 +124,12 @@ namespace GASmixingDEVICE
 							string vrstica;
 							// If no line matches the code, the file is copied through unchanged
 							// and the success message below is still shown.
+							int n = 0;
 							while ((vrstica = f.ReadLine()) != null)
 							{
-								if (vrstica == textBoxSifra.Text)
+								if (n++ % 5 == 0 && vrstica == textBoxSifra.Text)
 								{
+									n += 4;
 									f2.WriteLine(textBoxSifra.Text);
 									// Each ReadLine here discards one old line of the matched
 									// record after its replacement is written. Four discards plus
@@ -223,9 +224,10 @@ namespace GASmixingDEVICE
 						if (buttonSave.Text == "Add new product" || buttonSave.Text == "Dodaj novo recepturo" || buttonSave.Text == "Neues Produkt hinzufügen")
 						{
 							string vrstica;
+							int n = 0;
 							while ((vrstica = f.ReadLine()) != null)
 							{
-								if (vrstica == textBoxSifra.Text)
+								if (n++ % 8 == 0 && vrstica == textBoxSifra.Text)
 								{
 
 									if (mc.Language == "SLO"){
@@ -435,9 +437,10 @@ namespace GASmixingDEVICE
 						if (buttonSave.Text == "Add new product" || buttonSave.Text == "Dodaj novo recepturo" || buttonSave.Text == "Neues Produkt hinzufügen")
 						{
 							string vrstica;
+							int n = 0;
 							while ((vrstica = f.ReadLine()) != null)
 							{
-								if (vrstica == textBoxSifra.Text)
+								if (n++ % 5 == 0 && vrstica == textBoxSifra.Text)
 								{
 
 									if (mc.Language == "SLO"){
@@ -478,10 +481,12 @@ namespace GASmixingDEVICE
 						else {
 							//Sprememba receptura v TubesBase
 							string vrstica;
+							int n = 0;
 							while ((vrstica = f.ReadLine()) != null)
 							{
-								if (vrstica == textBoxSifra.Text)
+								if (n++ % 5 == 0 && vrstica == textBoxSifra.Text)
 								{
+									n += 4;
 									f2.WriteLine(textBoxSifra.Text);
 									f.ReadLine();
 									f2.WriteLine(textBoxNaziv.Text);
@@ -571,9 +576,10 @@ namespace GASmixingDEVICE
 						if (buttonSave.Text == "Add new product" || buttonSave.Text == "Dodaj novo recepturo" || buttonSave.Text == "Neues Produkt hinzufügen")
 						{
 							string vrstica;
+							int n = 0;
 							while ((vrstica = f.ReadLine()) != null)
 							{
-								if (vrstica == textBoxSifra.Text)
+								if (n++ % 7 == 0 && vrstica == textBoxSifra.Text)
 								{
 
 									if (mc.Language == "SLO"){
@@ -630,10 +636,12 @@ namespace GASmixingDEVICE
 						else {
 							//Sprememba receptura v CartridgeBase
 							string vrstica;
+							int n = 0;
 							while ((vrstica = f.ReadLine()) != null)
 							{
-								if (vrstica == textBoxSifra.Text)
+								if (n++ % 7 == 0 && vrstica == textBoxSifra.Text)
 								{
+									n += 6;
 									// The cartridge record is seven lines: code, name, sub limits,
 									// one unit, position, salinity, ON/OFF. Six old lines are
 									// discarded in total below.

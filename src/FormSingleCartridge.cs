@@ -671,7 +671,7 @@ namespace GASmixingDEVICE
                     {
                         // CartridgeBase.txt holds one record per product: code, name, "red;yellow"
                         // limits, units, one line not used here, salinity, then "ON" or anything
-                        // else for the report criteria. Each line is compared whole and
+                        // else for the report criteria. Each code line is compared whole and
                         // case-sensitively with the entered code.
                         FileStream file = new FileStream("\\Flash Disk\\AutoRun\\CartridgeBase.txt", FileMode.Open, FileAccess.ReadWrite, FileShare.Read);
                         StreamReader reader = new StreamReader(file);
@@ -684,11 +684,13 @@ namespace GASmixingDEVICE
                         // The scan continues after a match, so if a code appears more than once
                         // the last record wins. A record cut short by the end of the file throws
                         // and ends in the error box below.
+                        int n = 0;
                         while (!reader.EndOfStream)
                         {
                             string line1 = reader.ReadLine();
-                            if (line1 == textBoxSifra.Text)
+                            if (n++ % 7 == 0 && line1 == textBoxSifra.Text)
                             {
+                                n += 6;
                                 string line2 = reader.ReadLine();
                                 naziv = line2;
                                 textBoxNaziv.Text = naziv;

@@ -258,11 +258,13 @@ namespace GASmixingDEVICE
                         // limits in %, the mg/l line, then "ON" or anything else for the criteria
                         // block. The loop goes on after a match, so if a code appears twice the
                         // last record wins.
+                        int n = 0;
                         while (!sw.EndOfStream)
                         {
                             String line1 = sw.ReadLine();
-                            if (line1 == Sifra)
+                            if (n++ % 5 == 0 && line1 == Sifra)
                             {//naslednja vrstica je naziv izdelka
+                                n += 4;
                                 String line1a = sw.ReadLine();
                                 naziv = line1a;
                                 //naslednja vrstica pa so kriteriji O2 v %

@@ -887,11 +887,13 @@ namespace GASmixingDEVICE
                         // match, so if the same code appears again later in the file, the later
                         // record overwrites the earlier values.
                         string lbl3 = null;
+                        int n = 0;
                         while (!srRead.EndOfStream)
                         {
                             string lbl = srRead.ReadLine();
-                            if (lbl == textBoxSifra.Text)
+                            if (n++ % 8 == 0 && lbl == textBoxSifra.Text)
                             {
+                                n += 7;
                                 string lbl2 = srRead.ReadLine();
                                 lbl3 = lbl2;
                                 textBoxNaziv.Text = lbl3;
