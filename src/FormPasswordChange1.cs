@@ -355,7 +355,7 @@ namespace GASmixingDEVICE
                                 beri = sr1.ReadLine();
                                 sw.WriteLine(beri);
                                 beri = sr1.ReadLine();
-                                sw.WriteLine(DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss tt"));
+                                sw.WriteLine(DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture));
                             }
                             else
                             {

@@ -780,11 +780,13 @@ namespace GASmixingDEVICE
                 {
                     using (StreamReader sr = new StreamReader("\\Flash Disk\\AutoRun\\Users.txt"))
                     {
+                        int n = 0;
                         while (!(sr.EndOfStream))
                         {
                             string testUsername = sr.ReadLine();
-                            if (testUsername == mc.UserName)
+                            if (n++ % 19 == 0 && testUsername == mc.UserName)
                             {
+                                n += 17;
                                 // Show information about selected user...
                                 textBoxUsername.Text = testUsername;
                                 textBoxIme.Text = sr.ReadLine();
@@ -1069,11 +1071,13 @@ namespace GASmixingDEVICE
                         buttonSave.Text = ("Neuen Benutzer hinzufügen");
                     else
                         buttonSave.Text = ("Add new user");
+                    int n = 0;
                     while (!(sr.EndOfStream))
                     {
                         string testUsername = sr.ReadLine();
-                        if (testUsername == textBoxUsername.Text)
+                        if (n++ % 19 == 0 && testUsername == textBoxUsername.Text)
                         {
+                            n += 17;
                             // Show information about selected user...
                             textBoxUsername.Text = testUsername;
                             textBoxIme.Text = sr.ReadLine();
@@ -1269,9 +1273,10 @@ namespace GASmixingDEVICE
                         string line;
                         if (buttonSave.Text == "Dodaj novega uporabnika" || buttonSave.Text == "Add new user" || buttonSave.Text == "Neuen Benutzer hinzufügen") // New user -- No selected name from the list
                         {
+                            int n = 0;
                             while ((line = readUsers.ReadLine()) != null)
                             {
-                                if (line == textBoxUsername.Text) // Exist user...try with another username
+                                if (n++ % 19 == 0 && line == textBoxUsername.Text) // Exist user...try with another username
                                 {
                                     if (mc.Language == "SLO")
                                         MessageBox.Show("Uporabnik že obstaja!", "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
