@@ -271,7 +271,6 @@ namespace GASmixingDEVICE
         private void ResetTimer()
         {
             timer1.Enabled = false;
-            timer1.Dispose();
             // Discards pending input and output on all three ports, including mc.sp, which this
             // form does not listen to.
             mc.sp.DiscartIn();

@@ -399,7 +399,6 @@ namespace GASmixingDEVICE
         private void ResetTimer()
         {
             timer1.Enabled = false;
-            timer1.Dispose();
             mc.sp.DiscartIn(); mc.sp2.DiscartIn2(); mc.sp3.DiscartIn3();
             mc.sp.DiscartOut(); mc.sp2.DiscartOut2(); mc.sp3.DiscartOut3();
             timer_counter = 0;
