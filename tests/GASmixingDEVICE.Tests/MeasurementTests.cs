@@ -135,6 +135,9 @@ namespace GASmixingDEVICE.Tests
             foreach (string[] kind in kinds)
             {
                 string file = Ui.AutoRun + kind[1] + ".txt";
+                // a record before it whose name is the code: only a record's first line is its code
+                string before = kind[3].Replace("11\nNew", "9\n11");
+                File.WriteAllText(file, before);
                 Ui.Click(f, kind[0]);
                 Ui.Type(f, "textBoxSifra", "11");
                 Ui.Type(f, "textBoxNaziv", "Old");
@@ -143,11 +146,11 @@ namespace GASmixingDEVICE.Tests
                 Ui.Type(f, "textBoxHorizontalno", "3");
                 Ui.Type(f, "textBoxVertikalno", "2");
                 Ui.Click(f, "buttonSave");
-                Assert.Equal(kind[3].Replace("New", "Old"), Ui.Read(file));
+                Assert.Equal(before + kind[3].Replace("New", "Old"), Ui.Read(file));
                 Ui.Type(f, "textBoxSifra", "11");
                 Ui.Type(f, "textBoxNaziv", "New");
                 Ui.Click(f, "buttonSave");
-                Assert.Equal(kind[3], Ui.Read(file));
+                Assert.Equal(before + kind[3], Ui.Read(file));
                 Ui.Click(f, "pictureBoxPrint");
                 Assert.Equal(Ui.AutoRun + kind[2] + ".txt", mc.Printfilename);
                 Assert.True(mc.f11.Visible);
@@ -155,7 +158,7 @@ namespace GASmixingDEVICE.Tests
                 Assert.Contains("New", Ui.Get<TextBox>(mc.f11, "textBox1").Text);
                 Ui.Type(f, "textBoxSifra", "11");
                 Ui.Click(f, "button1");
-                Assert.Equal("", Ui.Read(file));
+                Assert.Equal(before, Ui.Read(file));
             }
             Assert.Equal(4, Ui.Messages.FindAll(m => m == "Product deleted").Count);
         }
@@ -167,6 +170,8 @@ namespace GASmixingDEVICE.Tests
             MotherClass mc = Menu();
             Ui.Click(mc.f2, "button2");
             Form f = mc.f15;
+            Ui.Type(f, "textBoxAVG", "");
+            Assert.Equal("1", Ui.Get<TextBox>(f, "textBoxAVG").Text);
             Ui.Type(f, "textBoxAVG", "2");
             Label o22 = Ui.Get<Label>(f, "labelO22"), avg = Ui.Get<Label>(f, "labelO2avg");
             Assert.True(Ui.Until(() => o22.Text == "O2: 8.816 mg/l"), o22.Text);

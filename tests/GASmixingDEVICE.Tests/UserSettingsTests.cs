@@ -15,7 +15,7 @@ namespace GASmixingDEVICE.Tests
         static string[] Record(string name)
         {
             string[] l = File.ReadAllLines(Users);
-            return l.Skip(Array.IndexOf(l, name)).Take(19).ToArray();
+            return l.Skip(19 * Array.IndexOf(l.Where((x, i) => i % 19 == 0).ToArray(), name)).Take(19).ToArray();
         }
 
         /// <summary>Sets mc from the user's Users.txt record, as a login does.</summary>
@@ -77,6 +77,11 @@ namespace GASmixingDEVICE.Tests
         public void AdminSetsMatrixAddsUpdatesDeletesAndPrintsUsers()
         {
             MotherClass mc = LogIn(Ui.Start(), "admin");
+            // admin's first name and surname are user names added below: only a record's first line names its user
+            string[] seed = File.ReadAllLines(Users);
+            seed[1] = "tech1";
+            seed[2] = "oper1";
+            File.WriteAllLines(Users, seed);
             mc.f6 = Ui.Show(new FormRemoteControl(mc));
             Ui.Click(mc.f6, "buttonMatrix");
             FormMatrix m = Ui.Show(mc.f20);
