@@ -130,15 +130,15 @@ namespace GASmixingDEVICE
                 // non-numeric line.
                 try
                 {
-                    using (StreamReader you = new StreamReader("\\Flash Disk\\AutoRun\\Counter.txt"))
+                    using (StreamReader sr = new StreamReader("\\Flash Disk\\AutoRun\\Counter.txt"))
                     {
 
                         //this line reads out immediately after creation.    
 
-                        CounterSensor = long.Parse(you.ReadLine());
+                        CounterSensor = long.Parse(sr.ReadLine());
                         // The counters come from the first two lines only. Any further lines are
                         // ignored here.
-                        CounterTotal = long.Parse(you.ReadLine());
+                        CounterTotal = long.Parse(sr.ReadLine());
                     }
                 }
                 catch (Exception) { }

@@ -1314,31 +1314,31 @@ namespace GASmixingDEVICE
         private void WriteConfig()
         {
             FileStream fs = new FileStream("\\Flash Disk\\AutoRun\\ManualCal.txt", FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.Write);
-            using (StreamWriter srTemp = new StreamWriter(fs))
+            using (StreamWriter swTemp = new StreamWriter(fs))
             {
                 try
                 {
-                    srTemp.WriteLine("Manual");
+                    swTemp.WriteLine("Manual");
                     if (this.radioButtonHumid.Checked)
-                        srTemp.WriteLine("H");
+                        swTemp.WriteLine("H");
                     else
-                        srTemp.WriteLine("D");
+                        swTemp.WriteLine("D");
 
-                    srTemp.WriteLine(this.textBoxPreassure.Text);
-                    srTemp.WriteLine(this.textBox0Phase.Text);
-                    srTemp.WriteLine(this.textBox0Temp.Text);
-                    srTemp.WriteLine(this.textBox2Phase.Text);
-                    srTemp.WriteLine(this.textBox2Temp.Text);
+                    swTemp.WriteLine(this.textBoxPreassure.Text);
+                    swTemp.WriteLine(this.textBox0Phase.Text);
+                    swTemp.WriteLine(this.textBox0Temp.Text);
+                    swTemp.WriteLine(this.textBox2Phase.Text);
+                    swTemp.WriteLine(this.textBox2Temp.Text);
 
                     if (this.checkBox1.Checked)
                     {
-                        srTemp.WriteLine("A");
-                        srTemp.WriteLine("20.00");
+                        swTemp.WriteLine("A");
+                        swTemp.WriteLine("20.00");
                     }
                     else
                     {
-                        srTemp.WriteLine("M");
-                        srTemp.WriteLine(this.textBoxManualT.Text);
+                        swTemp.WriteLine("M");
+                        swTemp.WriteLine(this.textBoxManualT.Text);
                     }
                 }
                 catch (Exception)
@@ -1347,10 +1347,10 @@ namespace GASmixingDEVICE
                 }
                 finally
                 {
-                    if (srTemp != null)
+                    if (swTemp != null)
                     {
-                        srTemp.Flush();
-                        srTemp.Close();
+                        swTemp.Flush();
+                        swTemp.Close();
                     }
                     fs.Close();
                 }

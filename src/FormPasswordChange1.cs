@@ -216,16 +216,16 @@ namespace GASmixingDEVICE
                 kb.Close();
                 try
                 {
-                    using (StreamReader partNumbersR = new StreamReader(@"\Flash Disk\AutoRun\Users.txt"))
+                    using (StreamReader sr = new StreamReader(@"\Flash Disk\AutoRun\Users.txt"))
                     {
-                        while (!partNumbersR.EndOfStream)
+                        while (!sr.EndOfStream)
                         {
                             string beri;
-                            if (mc.UserName == partNumbersR.ReadLine())
+                            if (mc.UserName == sr.ReadLine())
                             {
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
                                 if (textBox2.Text == beri)
                                 {
                                     oldpass = true;
@@ -236,42 +236,42 @@ namespace GASmixingDEVICE
                                     oldpass = false;
                                     textBox2.BackColor = Color.LightPink;
                                 }
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
                             }
                             else
                             {
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
-                                beri = partNumbersR.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
+                                beri = sr.ReadLine();
                             }
                         }
                     }

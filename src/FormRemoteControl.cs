@@ -1016,10 +1016,10 @@ namespace GASmixingDEVICE
         private void textBoxUsername_GotFocus(object sender, System.EventArgs e)
         {
             mc.UserAction();
-            CharsKB hello = new CharsKB();
-            hello.MyParentForm2 = this;
+            CharsKB keyboard = new CharsKB();
+            keyboard.MyParentForm2 = this;
             button2.Focus();
-            if (hello.ShowDialog() == DialogResult.OK)
+            if (keyboard.ShowDialog() == DialogResult.OK)
             {
                 textBoxGeslo.Enabled = true;
                 textBoxIme.Enabled = true;
@@ -1056,8 +1056,8 @@ namespace GASmixingDEVICE
                 button1.Visible = false;
                 button1.Enabled = true;
                 buttonSave.Enabled = true;
-                textBoxUsername.Text = hello.UserName2;
-                hello.Close();
+                textBoxUsername.Text = keyboard.UserName2;
+                keyboard.Close();
                 FileStream fs = new FileStream("\\Flash Disk\\AutoRun\\Users.txt", FileMode.Open, FileAccess.ReadWrite, FileShare.Read);
                 StreamReader sr = new StreamReader(fs);
                 try
@@ -1158,24 +1158,24 @@ namespace GASmixingDEVICE
             }
             else
             {
-                hello.Close();
+                keyboard.Close();
             }
         }
 
         private void textBoxSurname_GotFocus(object sender, System.EventArgs e)
         {
             mc.UserAction();
-            CharsKB hello = new CharsKB();
-            hello.MyParentForm2 = this;
+            CharsKB keyboard = new CharsKB();
+            keyboard.MyParentForm2 = this;
             buttonSave.Focus();
-            if (hello.ShowDialog() == DialogResult.OK)
+            if (keyboard.ShowDialog() == DialogResult.OK)
             {
-                textBoxSruname.Text = (hello.UserName2);
-                hello.Close();
+                textBoxSruname.Text = (keyboard.UserName2);
+                keyboard.Close();
             }
             else
             {
-                hello.Close();
+                keyboard.Close();
             }
 
         }
@@ -1183,30 +1183,30 @@ namespace GASmixingDEVICE
         private void textBoxIme_GotFocus(object sender, System.EventArgs e)
         {
             mc.UserAction();
-            CharsKB hello = new CharsKB();
-            hello.MyParentForm2 = this;
+            CharsKB keyboard = new CharsKB();
+            keyboard.MyParentForm2 = this;
             buttonSave.Focus();
-            if (hello.ShowDialog() == DialogResult.OK)
+            if (keyboard.ShowDialog() == DialogResult.OK)
             {
-                textBoxIme.Text = (hello.UserName2);
-                hello.Close();
+                textBoxIme.Text = (keyboard.UserName2);
+                keyboard.Close();
             }
             else
             {
-                hello.Close();
+                keyboard.Close();
             }
         }
 
         private void textBoxGeslo_GotFocus(object sender, System.EventArgs e)
         {
             mc.UserAction();
-            PasswordKB hello = new PasswordKB();
-            hello.MyParentForm3 = this;
+            PasswordKB keyboard = new PasswordKB();
+            keyboard.MyParentForm3 = this;
             buttonSave.Focus();
-            if (hello.ShowDialog() == DialogResult.OK)
+            if (keyboard.ShowDialog() == DialogResult.OK)
             {
-                textBoxGeslo.Text = (hello.UserName3);
-                hello.Close();
+                textBoxGeslo.Text = (keyboard.UserName3);
+                keyboard.Close();
                 switch (PasswordAdvisor.CheckStrength(textBoxGeslo.Text))
                 {
                     case PasswordScore.Blank:
@@ -1255,7 +1255,7 @@ namespace GASmixingDEVICE
             }
             else
             {
-                hello.Close();
+                keyboard.Close();
             }
         }
 

@@ -114,33 +114,33 @@ namespace GASmixingDEVICE
                     // at their previous values, and the next finished tube writes them back
                     // incremented.
                     FileStream fs = new FileStream(@"\Flash Disk\AutoRun\Counter.txt", FileMode.Open, FileAccess.ReadWrite, FileShare.Read);
-                    StreamReader sw = new StreamReader(fs);
+                    StreamReader sr = new StreamReader(fs);
                     try
                     {
-                        CounterSensor = Int64.Parse(sw.ReadLine());
-                        CounterTotal = Int64.Parse(sw.ReadLine());
+                        CounterSensor = Int64.Parse(sr.ReadLine());
+                        CounterTotal = Int64.Parse(sr.ReadLine());
 
                       
                     }
                     catch (Exception ex)
                     {
                     }
-                    sw.Close();
+                    sr.Close();
                     fs.Close();
 
 
 
                     FileStream fs1 = new FileStream(@"\Flash Disk\AutoRun\LastAutoCal.txt", FileMode.Open, FileAccess.ReadWrite, FileShare.Read);
 
-                    StreamReader sw1 = new StreamReader(fs1);
+                    StreamReader sr1 = new StreamReader(fs1);
                     try
                     {
                         // The first line is skipped; only the second holds the date.
-                        String temp1 = sw1.ReadLine();
+                        String temp1 = sr1.ReadLine();
                         // In custom formats '/' stands for the culture's date separator, both in
                         // ParseExact and in the ToString calls below. The file must therefore use
                         // the device culture's separator.
-                        DateTime lastcal = DateTime.ParseExact(sw1.ReadLine(), "dd/MM/yyyy HH:mm:ss", System.Globalization.CultureInfo.CurrentCulture);
+                        DateTime lastcal = DateTime.ParseExact(sr1.ReadLine(), "dd/MM/yyyy HH:mm:ss", System.Globalization.CultureInfo.CurrentCulture);
                         if (mc.Language == "SLO" || mc.Language == "GER")
                             LastCalibration = lastcal.ToString("dd.MM.yyyy HH:mm:ss");
                         else if (mc.Language == "USA")
@@ -148,7 +148,7 @@ namespace GASmixingDEVICE
                         else LastCalibration = lastcal.ToString("dd/MM/yyyy HH:mm:ss");
                     }
                     catch (Exception ex) { }
-                    sw1.Close();
+                    sr1.Close();
                     fs1.Close();
 
                     
@@ -239,7 +239,7 @@ namespace GASmixingDEVICE
                 if (intkb.UserName.Length < 12)
                 {
                     FileStream fs = new FileStream(@"\Flash Disk\AutoRun\TubesBase.txt", FileMode.Open, FileAccess.ReadWrite, FileShare.Read);
-                    StreamReader sw = new StreamReader(fs);
+                    StreamReader sr = new StreamReader(fs);
 
                     try
                     {
@@ -259,16 +259,16 @@ namespace GASmixingDEVICE
                         // block. The loop goes on after a match, so if a code appears twice the
                         // last record wins.
                         int n = 0;
-                        while (!sw.EndOfStream)
+                        while (!sr.EndOfStream)
                         {
-                            String line1 = sw.ReadLine();
+                            String line1 = sr.ReadLine();
                             if (n++ % 5 == 0 && line1 == Sifra)
                             {//naslednja vrstica je naziv izdelka
                                 n += 4;
-                                String line1a = sw.ReadLine();
+                                String line1a = sr.ReadLine();
                                 naziv = line1a;
                                 //naslednja vrstica pa so kriteriji O2 v %
-                                String line2 = sw.ReadLine();
+                                String line2 = sr.ReadLine();
                                 int index = line2.IndexOf(';');
                                 int dolz = line2.Length;
                                 // The first number is CritUpR (red) and the second CritUpY
@@ -280,9 +280,9 @@ namespace GASmixingDEVICE
                                 CritUpY = Double.Parse(line2.Substring(index + 1, dolz - index - 1));
 
                                 //druga line so kriteriji O2 v mg/l
-                               String line3 = sw.ReadLine();
+                               String line3 = sr.ReadLine();
                                 
-                               String line4 = sw.ReadLine();
+                               String line4 = sr.ReadLine();
                                // Exact, case-sensitive match. "on", any other text, or a missing
                                // line turns the criteria block off.
                                if (line4 == "ON")
@@ -318,7 +318,7 @@ namespace GASmixingDEVICE
                                 else labelStatus.Text = "Final product search completed";
                             }
                         }
-                        sw.Close();
+                        sr.Close();
                         fs.Close();
                         // An empty name box counts as not found, whether no record matched or the
                         // matched record's name line was empty. Clearing the disabled fields makes
@@ -383,7 +383,7 @@ namespace GASmixingDEVICE
                         textBoxFileName.Text = KontrolnaST + "-" + Sifra + ".txt";
                         filename = KontrolnaST + "-" + Sifra;
                     }
-                    sw.Close();
+                    sr.Close();
                     fs.Close();
                 }
                 else

@@ -36,10 +36,10 @@ namespace GASmixingDEVICE
                 textBox1.Text = "                           " + TMP + System.Environment.NewLine;
                 try
                 {
-                    using (StreamReader sw = new StreamReader(src + TMP))
+                    using (StreamReader sr = new StreamReader(src + TMP))
                     {
                         string curLine;
-                        while ((curLine = sw.ReadLine()) != null)
+                        while ((curLine = sr.ReadLine()) != null)
                         {
                             textBox1.Text += "  " + curLine + System.Environment.NewLine;
 		   	              
