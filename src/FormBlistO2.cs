@@ -1193,8 +1193,8 @@ namespace GASmixingDEVICE
 
                 string rdp2 = rdp1.Substring(1, end - 1);
                 // The raw sensor value also arrives in hundredths, so 5000 becomes 50.
-                double wayegood = double.Parse(rdp2, CultureInfo.InvariantCulture);
-                wayegood = wayegood / 100;
+                double airSaturation = double.Parse(rdp2, CultureInfo.InvariantCulture);
+                airSaturation = airSaturation / 100;
 
                 double x0 = 0;
                 double x1 = 100;
@@ -1204,7 +1204,7 @@ namespace GASmixingDEVICE
                 // a raw value of 50 gives 10.475, which is then rounded to Decimal_places.
                 // Rounding here matters because the stability check below compares values for
                 // exact equality.
-                O2 = Math.Round(Calculate(wayegood, x0, x1, y0, y1), mc.Decimal_places);
+                O2 = Math.Round(Calculate(airSaturation, x0, x1, y0, y1), mc.Decimal_places);
 
                 // A reading above 100 % stops polling, empties both serial buffers, tells the user
                 // to connect or adjust the sensor, and closes the form.

@@ -442,11 +442,11 @@ namespace GASmixingDEVICE
                 {
                     // Parsed with the device's current culture. Any failure shows 0 and restores
                     // the sentinel, so the stored offset stays in use.
-                    double gg = Double.Parse(f.UserName);
-                    this.textBox1.Text = gg.ToString();
+                    double referenceT = Double.Parse(f.UserName);
+                    this.textBox1.Text = referenceT.ToString();
                     // Example: a reference of 25.0 with currentT at 23.4 gives an offset of 1.6,
                     // so later readings are shown as reading + 1.6.
-                    offset = gg - this.currentT;                                     //calculate T offset
+                    offset = referenceT - this.currentT;                                     //calculate T offset
                 }
                 catch (Exception)
                 {
