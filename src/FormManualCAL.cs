@@ -600,9 +600,15 @@ namespace GASmixingDEVICE
 
         private void Incoming2(object sender, ReceivedEventArgs e)
         {
-            recieved_data2 = e.Data;
+            try
+            {
+                recieved_data2 = e.Data;
            
-            this.Invoke(new System.EventHandler(DoUpdate2));
+                this.Invoke(new System.EventHandler(DoUpdate2));
+            }
+            catch (System.Exception)
+            {
+            }
         }
 
 
@@ -1043,8 +1049,9 @@ namespace GASmixingDEVICE
                 this.Close();
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
             }
 
 

@@ -164,7 +164,7 @@ namespace GASmixingDEVICE
             // 
             this.textBoxOwner.Font = new System.Drawing.Font("Tahoma", 22F, System.Drawing.FontStyle.Regular);
             this.textBoxOwner.Location = new System.Drawing.Point(203, 173);
-            this.textBoxOwner.MaxLength = 12;
+            this.textBoxOwner.MaxLength = 32767;
             this.textBoxOwner.Name = "textBoxOwner";
             this.textBoxOwner.Size = new System.Drawing.Size(592, 42);
             this.textBoxOwner.TabIndex = 163;

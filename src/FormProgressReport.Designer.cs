@@ -80,6 +80,7 @@ namespace GASmixingDEVICE
             this.pictureBox5.Name = "pictureBox5";
             this.pictureBox5.Size = new System.Drawing.Size(60, 60);
             this.pictureBox5.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
+            this.pictureBox5.Click += new System.EventHandler(this.pictureBox5_Click);
             // 
             // FormProgressReport
             // 

@@ -480,13 +480,24 @@ namespace GASmixingDEVICE
             if (!Start_Meas)
             {
                 // The settings are reread on each Start, so edits made in the settings screen
-                // apply without reopening this form.
-                using (System.IO.StreamReader file = new System.IO.StreamReader("\\Flash Disk\\AutoRun\\SRBsettingSingle.txt"))
+                // apply without reopening this form. A failed read shows the message and does not
+                // start.
+                try
                 {
-                    X1 = Int32.Parse(file.ReadLine());
-                    Y1 = double.Parse(file.ReadLine(), System.Globalization.CultureInfo.InvariantCulture);
-                    T1 = Int32.Parse(file.ReadLine());
-                    T2 = Int32.Parse(file.ReadLine());
+                    using (System.IO.StreamReader file = new System.IO.StreamReader("\\Flash Disk\\AutoRun\\SRBsettingSingle.txt"))
+                    {
+                        X1 = Int32.Parse(file.ReadLine());
+                        Y1 = double.Parse(file.ReadLine(), System.Globalization.CultureInfo.InvariantCulture);
+                        T1 = Int32.Parse(file.ReadLine());
+                        T2 = Int32.Parse(file.ReadLine());
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK,
+                            MessageBoxIcon.Error,
+                            MessageBoxDefaultButton.Button1);
+                    return;
                 }
                 if (mc.Language == "SLO") buttonStart.Text = "Stop";
                 else if (mc.Language == "GER") buttonStart.Text = "Halt";

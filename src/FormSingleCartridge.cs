@@ -584,8 +584,12 @@ namespace GASmixingDEVICE
 
         private void Incoming3(object sender, ReceivedEventArgs e)
         {
-            recieved_data2 = e.Data;
-            this.Invoke(new EventHandler(DoUpdate2));
+            try
+            {
+                recieved_data2 = e.Data;
+                this.Invoke(new EventHandler(DoUpdate2));
+            }
+            catch (Exception) { }
         }
 
         private void DoUpdate2(object s, EventArgs e)
@@ -737,6 +741,7 @@ namespace GASmixingDEVICE
                                 // null as empty, so the name then starts with "-" followed by the
                                 // code.
                                 textBoxFileName.Text = KontrolnaST + "-" + textBoxSifra.Text + ".txt";
+                                filename = KontrolnaST + "-" + textBoxSifra.Text;
 
                                 if (mc.Language == "SLO") buttonStart.Text = "Start";
                                 else if (mc.Language == "GER") buttonStart.Text = "Start";

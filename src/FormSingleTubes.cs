@@ -818,8 +818,14 @@ namespace GASmixingDEVICE
 
         private void Incoming3(object sender, ReceivedEventArgs e)
         {
-            recieved_data2 = e.Data;
-            base.Invoke((EventHandler)(DoUpdate2));
+            try
+            {
+                recieved_data2 = e.Data;
+                base.Invoke((EventHandler)(DoUpdate2));
+            }
+            catch (Exception ex)
+            {
+            }
         }
 
         private void DoUpdate2(Object s, EventArgs e)

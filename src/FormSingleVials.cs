@@ -784,8 +784,12 @@ namespace GASmixingDEVICE
         }
         private void Incoming3(object sender, ReceivedEventArgs e)
         {
-            recieved_data2 = e.Data;
-            this.Invoke(new EventHandler(DoUpdate2));
+            try
+            {
+                recieved_data2 = e.Data;
+                this.Invoke(new EventHandler(DoUpdate2));
+            }
+            catch (Exception) { }
         }
         private void DoUpdate2(object s, System.EventArgs e)
         {
@@ -961,6 +965,7 @@ namespace GASmixingDEVICE
                                 // The file name is built from the control number and code. If the
                                 // control number has not been entered yet, it starts with "-".
                                 textBoxFileName.Text = KontrolnaST + "-" + textBoxSifra.Text + ".txt";
+                                filename = KontrolnaST + "-" + textBoxSifra.Text;
 
                                 if (mc.Language == "SLO")
                                     buttonStart.Text = "Start";

@@ -54,6 +54,15 @@ namespace GASmixingDEVICE.Tests
             Assert.Equal(Ui.AutoRun + "CalibrationReport.txt", mc.Printfilename);
             Assert.Contains("Phase at 0%: 59.50 deg", Ui.Get<TextBox>(mc.f11, "textBox1").Text);
             mc.f11.Close();
+
+            // A report that can't be written to the card is said, and the screen stays.
+            Directory.Delete("\\Storage Card\\ECHO\\CalibrationReports", true);
+            File.WriteAllText("\\Storage Card\\ECHO\\CalibrationReports", "");
+            int shown = Ui.Messages.Count;
+            Ui.Click(mc.f3, "buttonCalibrate");
+            Assert.True(Ui.Until(() => Ui.Messages.Count > shown, 15000));
+            Assert.DoesNotContain("Manual adjustment compleated!", Ui.Messages.GetRange(shown, Ui.Messages.Count - shown));
+            Assert.False(mc.f3.IsDisposed);
             mc.f3.Close();
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -63,11 +64,30 @@ namespace GASmixingDEVICE.Tests
             MeasurePocket(f, 0);
             Ui.Gas("o2=3.0 temp=21.5");
             MeasurePocket(f, 1);
-            // The PDF's progress bar, seen while the report is written.
+            // The PDF's progress bar, seen while the report is written. The abort icon is tapped
+            // on the first report: it closes, and the analysis stays open to be saved again.
             int bar = 0;
+            bool aborted = false;
             var watch = new Timer { Interval = 20 };
-            watch.Tick += (s, e) => { foreach (Form o in Application.OpenForms) if (o is FormProgressReport) bar = Ui.Get<Label>(o, "progressLabel").Width; };
+            watch.Tick += (s, e) =>
+            {
+                foreach (Form o in Application.OpenForms)
+                    if (o is FormProgressReport && o.Visible)
+                    {
+                        bar = Ui.Get<Label>(o, "progressLabel").Width;
+                        if (!aborted && Ui.Get<bool>(o, "is_active"))
+                        {
+                            aborted = true;
+                            Ui.Tap(o, "pictureBox5");
+                        }
+                    }
+            };
             watch.Start();
+            Ui.Click(f, "buttonBack");
+            Assert.True(aborted);
+            Assert.True(Ui.Until(() => !Application.OpenForms.Cast<Form>().Any(o => o is FormProgressReport && o.Visible)));
+            Ui.Pump(3000);
+            Assert.Same(f, mc.f10);
             Ui.Click(f, "buttonBack");
             Assert.True(Ui.Until(() => mc.f10 == null && mc.f2.Visible, 30000), string.Join("|", Ui.Messages));
             watch.Dispose();

@@ -25,16 +25,25 @@ namespace GASmixingDEVICE.Tests
             return mc;
         }
 
-        /// <summary>Enters the product code and the control number (an empty one first).</summary>
-        static void Product(MotherClass mc, Form form, string code)
+        /// <summary>Enters the product code and the control number (an empty one first), or the
+        /// control number first: the report is named by both either way.</summary>
+        static void Product(MotherClass mc, Form form, string code, bool controlFirst = false)
         {
-            Ui.Answers.Enqueue(code);
-            Ui.Focus(form, "textBoxSifra");
+            if (!controlFirst)
+            {
+                Ui.Answers.Enqueue(code);
+                Ui.Focus(form, "textBoxSifra");
+            }
             Ui.Answers.Enqueue("");
             Ui.Focus(form, "textBoxKontrolnaSt");
             Assert.Equal(mc.Language == "GER" ? "Versuch es noch einmal" : "Try again", Ui.Messages[Ui.Messages.Count - 1]);
             Ui.Answers.Enqueue("LOT1");
             Ui.Focus(form, "textBoxKontrolnaSt");
+            if (controlFirst)
+            {
+                Ui.Answers.Enqueue(code);
+                Ui.Focus(form, "textBoxSifra");
+            }
             Ui.Click(form, "buttonStart");
         }
 
@@ -83,7 +92,7 @@ namespace GASmixingDEVICE.Tests
         {
             MotherClass mc = Menu("buttonSingleVials");
             File.WriteAllText(Ui.AutoRun + "VialsBase.txt", "11\nSaline\n5;3\n9;8\n%;mg/l\n1;1\n0\nON\n");
-            Product(mc, mc.f16, "11");
+            Product(mc, mc.f16, "11", true);
             Measure(mc.f16, 70, 100, 2.0, 4.1);
             Assert.Equal("  3.1 %", Ui.Get<Label>(mc.f16, "labelO2Avg1").Text);
             Assert.Contains(string.Format("{0:0.000} mg/l", Math.Round(MgL(Math.Round(4.1 / 0.2095 * 100) / 100), 3)), Ui.Get<Label>(mc.f16, "labelO2").Text);
@@ -110,7 +119,7 @@ namespace GASmixingDEVICE.Tests
         {
             MotherClass mc = Menu("buttonCartridges");
             File.WriteAllText(Ui.AutoRun + "CartridgeBase.txt", "33\nCartridge\n9;8\nmg/l\n1;1\n0\nON\n");
-            Product(mc, mc.f17, "33");
+            Product(mc, mc.f17, "33", true);
             Measure(mc.f17, 70, 150, 20.95, 10.0);
             // The liquid formula of the forms at 20 degC, salinity 0.
             double x = 1 / 293.15, co = 0.01 * Math.Exp(-862194900000 * Math.Pow(x, 4) + 12438000000 * Math.Pow(x, 3) - 66423080 * Math.Pow(x, 2) + 157570.1 * x - 139.344);

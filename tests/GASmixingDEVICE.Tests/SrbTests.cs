@@ -71,6 +71,12 @@ namespace GASmixingDEVICE.Tests
             File.WriteAllText(Ui.AutoRun + "SRBsettingSingle.txt", "20\n0.05\n1\n3\n");
             Ui.Click(srb, "buttonStart");
             Assert.True(Ui.Until(() => status.Text == "Measurement error"), status.Text);
+            // A settings file that can't be read: Start says so and does not start.
+            File.WriteAllText(Ui.AutoRun + "SRBsettingSingle.txt", "20\nabc\n1\n3\n");
+            int shown = Ui.Messages.Count;
+            Ui.Click(srb, "buttonStart");
+            Assert.True(Ui.Until(() => Ui.Messages.Count > shown));
+            Assert.Equal("Repeat", Ui.Get<Button>(srb, "buttonStart").Text);
             srb.Close();
             mc.f2.Close();
         }
